@@ -6,6 +6,11 @@ namespace Ixvotix.VideoLab.Native
 {
     public class TVLApplyMask
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLApplyMask()
 		{
 		}
@@ -13,6 +18,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLASFLogger
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLASFLogger()
 		{
 		}
@@ -20,6 +30,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLASFPlayer
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLASFPlayer()
 		{
 		}
@@ -27,6 +42,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLBoxFilter
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLBoxFilter()
 		{
 		}
@@ -34,6 +54,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLChangeFormat
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
         static public VideoFormat GetFormat( int Instance )
         {
             // The native integer is cast to the enum without any range check, so an unknown value
@@ -54,6 +79,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLChangeRate
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLChangeRate()
 		{
 		}
@@ -75,6 +105,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLColorMerge
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLColorMerge()
 		{
 		}
@@ -110,6 +145,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLColorTwist
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLColorTwist()
 		{
 		}
@@ -117,6 +157,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLCombine
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLCombine()
 		{
 		}
@@ -124,6 +169,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLCrop
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLCrop()
 		{
 		}
@@ -131,6 +181,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLDelay
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLDelay()
 		{
 		}
@@ -138,6 +193,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLDMOEffect
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
         static public void GetDmoNames( int Instance, int ANames )
         {
             Module1.yq(Instance, ANames);
@@ -156,6 +216,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLDSVideoCompressor
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLDSVideoCompressor()
 		{
 		}
@@ -163,6 +228,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLDSVideoDecompressor
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLDSVideoDecompressor()
 		{
 		}
@@ -262,6 +332,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLFixedFilter
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLFixedFilter()
 		{
 		}
@@ -269,6 +344,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLFrameChange
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLFrameChange()
 		{
 		}
@@ -406,6 +486,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLFreeFrame
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
         [return: MarshalAs(UnmanagedType.U1)]
         static public bool GetHasExtendedInfo( int Instance )
         {
@@ -436,6 +521,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLGammaFilter
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLGammaFilter()
 		{
 		}
@@ -443,6 +533,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLGaussNoise
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLGaussNoise()
 		{
 		}
@@ -450,6 +545,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLGrayScale
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLGrayScale()
 		{
 		}
@@ -457,6 +557,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLHistogram
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLHistogram()
 		{
 		}
@@ -464,6 +569,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLHistogramEqualize
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLHistogramEqualize()
 		{
 		}
@@ -471,6 +581,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLImageAdjust
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLImageAdjust()
 		{
 		}
@@ -478,6 +593,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLImageGen
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLImageGen()
 		{
 		}
@@ -485,6 +605,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLJaehneGen
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLJaehneGen()
 		{
 		}
@@ -492,6 +617,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLMirror
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLMirror()
 		{
 		}
@@ -526,6 +656,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLMorphFilter
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLMorphFilter()
 		{
 		}
@@ -661,6 +796,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLQueuedSwitch
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLQueuedSwitch()
 		{
 		}
@@ -708,6 +848,11 @@ namespace Ixvotix.VideoLab.Native
 {
     public class TVLRealToFrame
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLRealToFrame()
 		{
 		}
@@ -715,6 +860,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLResize
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLResize()
 		{
 		}
@@ -722,6 +872,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLRotate
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLRotate()
 		{
 		}
@@ -729,6 +884,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLShear
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLShear()
 		{
 		}
@@ -736,6 +896,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLSnapshot
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
         [return: MarshalAs(UnmanagedType.U1)]
         static public bool TakeSnapshot(int Instance)
         {
@@ -749,6 +914,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLSwitch
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLSwitch()
 		{
 		}
@@ -777,6 +947,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLThreshold
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLThreshold()
 		{
 		}
@@ -798,6 +973,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLTransparentColor
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLTransparentColor()
 		{
 		}
@@ -805,6 +985,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLUniformNoise
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLUniformNoise()
 		{
 		}
@@ -812,6 +997,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLVideoCompressor
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLVideoCompressor()
 		{
 		}
@@ -819,6 +1009,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLVideoDecompressor
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLVideoDecompressor()
 		{
 		}
@@ -826,6 +1021,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLWarp
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLWarp()
 		{
 		}
@@ -833,6 +1033,11 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLWienerFilter
     {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
 		public TVLWienerFilter()
 		{
 		}
@@ -965,8 +1170,8 @@ namespace Ixvotix.VideoLab
 
     public enum FixedMaskSize : int
     {
-        fms5x5 = 1,
-        fms3x3 = 0,
+        _5x5 = 1,
+        _3x3 = 0,
     }
 
     /// <summary>

@@ -88,11 +88,21 @@ namespace Ixvotix.VideoLab
 
         [Editor(typeof(Ixvotix.Design.VideoLab.LocalPropertyEditor), typeof(UITypeEditor))]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-        [DefaultValue(VideoLab.GammaType.gtForward)]
+        [DefaultValue(VideoLab.GammaType.Forward)]
         [Browsable(true)]
-        [Description("Specifies the type of Gamma conversion - gtForward or gtInverse")]
+        [Description("Specifies the type of Gamma conversion - Forward or Inverse")]
 	public VideoLab.GammaType GammaType
 	{
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.GammaType.Get();
+
+			if( Get_Own_Handle() != 0 )
+				return (VideoLab.GammaType)Vcl.Native.Access.VCL_GetIntegerProperty( this.Get_VCL_Handle(), "GammaType" );
+
+			return VideoLab.GammaType.Forward;
+		}
 			// Without a handle the value is cached. While storage exists, writes keep going there
 			// even once a handle is present; otherwise the value is sent to the native side as its
 			// integer enum value.

@@ -82,8 +82,18 @@ namespace Ixvotix.VideoLab
 		[Editor( typeof(Ixvotix.Design.VideoLab.LocalPropertyEditor), typeof(UITypeEditor))]
 		public FixedMaskSize MaskSize
 		{
-			// Write-only here: without a handle the value goes to storage, with a handle it is
-			// sent as an integer to the native "MaskSize" property.
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.MaskSize.Get();
+
+				if( Get_Own_Handle() != 0 )
+					return (FixedMaskSize)Vcl.Native.Access.VCL_GetIntegerProperty( this.Get_VCL_Handle(), "MaskSize" );
+
+				return default(FixedMaskSize);
+			}
+			// Without a handle the value goes to storage, with a handle it is sent as an integer
+			// to the native "MaskSize" property.
 			set
 			{
 				// Storage is created lazily the first time a value is set before a handle exists.
@@ -111,6 +121,16 @@ namespace Ixvotix.VideoLab
 		[Editor( typeof(Ixvotix.Design.VideoLab.LocalPropertyEditor), typeof(UITypeEditor))]
 		public FixedFilterType FilterType
 		{
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.FilterType.Get();
+
+				if( Get_Own_Handle() != 0 )
+					return (FixedFilterType)Vcl.Native.Access.VCL_GetIntegerProperty( this.Get_VCL_Handle(), "FilterType" );
+
+				return default(FixedFilterType);
+			}
 			set
 			{
 				if(this.Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == null)

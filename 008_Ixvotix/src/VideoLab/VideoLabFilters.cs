@@ -65,13 +65,23 @@ namespace Ixvotix.VideoLab
 			base.VCL_PopulateFromStorage();
 		}
 
-		[DefaultValue( BoxFilterMode.bfmAverage )]
+		[DefaultValue( BoxFilterMode.Average )]
 		[Browsable(true)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Editor(typeof( Ixvotix.Design.VideoLab.LocalPropertyEditor ), typeof( UITypeEditor ))]
 		[Description("The filter type.")]
 		public BoxFilterMode FilterMode
 		{
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.FilterMode.Get();
+
+				if( Get_Own_Handle() != 0 )
+					return (BoxFilterMode)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "FilterMode" );
+
+				return BoxFilterMode.Average;
+			}
 			set
 			{
 				// With no native handle yet, the first assignment creates the holding object, so
@@ -378,6 +388,16 @@ namespace Ixvotix.VideoLab
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		public VideoFormat Format
 		{
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.Format.Get();
+
+				if( Get_Own_Handle() != 0 )
+					return Native.TVLChangeFormat.GetFormat( Get_Own_Handle() );
+
+				return VideoFormat.Undefined;
+			}
 			set
 			{
 				// With no native handle yet, the first assignment creates the holding object, so

@@ -1,0 +1,372 @@
+// Stand-in for the native engine behind Vcl.Native.Access: a table of native objects by handle,
+// each with its class name, its properties by name (a value never set reads 0, 0.0, "" or
+// false), its sub-objects and the managed callbacks registered on it. No image is processed.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace Vcl.Native
+{
+	public static class Access
+	{
+		public static int VCL_CreateObject( string aClassName, object aOwner, object aRoot )
+		{
+			return Engine.Create( aClassName, aOwner, aRoot, null ).Handle;
+		}
+
+		/// <summary>
+		/// The object's settings are all in place: a player may start.
+		/// </summary>
+		public static void VCL_Loaded( int aHandle )
+		{
+			NativeObject Object = Engine.Find( aHandle );
+			if( Object != null )
+				Object.Loaded();
+		}
+
+		public static void VCL_DestroyObject( int aHandle )
+		{
+			Engine.Destroy( aHandle );
+		}
+
+		/// <summary>
+		/// The handle of the sub-object a property object stands for, made on first use.
+		/// </summary>
+		public static int VCL_GetObjectProperty( int aHandle, string aName )
+		{
+			NativeObject Object = Engine.Find( aHandle );
+			return Object == null ? 0 : Object.Child( aName ).Handle;
+		}
+
+		public static string VCL_GetClassName( int aHandle )
+		{
+			NativeObject Object = Engine.Find( aHandle );
+			return Object == null ? "" : Object.ClassName;
+		}
+
+		public static int VCL_GetIntegerProperty( int aHandle, string aName )
+		{
+			return Convert.ToInt32( Get( aHandle, aName, 0 ) );
+		}
+
+		public static void VCL_SetIntegerProperty( int aHandle, string aName, int aValue )
+		{
+			Set( aHandle, aName, aValue );
+		}
+
+		public static uint VCL_GetCardinalProperty( int aHandle, string aName )
+		{
+			return unchecked( (uint)Convert.ToInt64( Get( aHandle, aName, 0u ) ) );
+		}
+
+		public static void VCL_SetCardinalProperty( int aHandle, string aName, uint aValue )
+		{
+			Set( aHandle, aName, aValue );
+		}
+
+		public static float VCL_GetFloatProperty( int aHandle, string aName )
+		{
+			return Convert.ToSingle( Get( aHandle, aName, 0f ) );
+		}
+
+		public static void VCL_SetFloatProperty( int aHandle, string aName, float aValue )
+		{
+			Set( aHandle, aName, aValue );
+		}
+
+		public static double VCL_GetDoubleProperty( int aHandle, string aName )
+		{
+			return Convert.ToDouble( Get( aHandle, aName, 0.0 ) );
+		}
+
+		public static void VCL_SetDoubleProperty( int aHandle, string aName, double aValue )
+		{
+			Set( aHandle, aName, aValue );
+		}
+
+		public static string VCL_GetStringProperty( int aHandle, string aName )
+		{
+			return Convert.ToString( Get( aHandle, aName, "" ) );
+		}
+
+		public static void VCL_SetStringProperty( int aHandle, string aName, string aValue )
+		{
+			Set( aHandle, aName, aValue ?? "" );
+		}
+
+		/// <summary>
+		/// Keeps a copy of the picture on the native object; null clears it.
+		/// </summary>
+		public static void VCL_AssignPictureProperty( int aHandle, string aName, Image aValue )
+		{
+			Set( aHandle, aName, aValue == null ? null : (Image)aValue.Clone() );
+		}
+
+		public static Image VCL_GetPictureProperty( int aHandle, string aName )
+		{
+			return Get( aHandle, aName, null ) as Image;
+		}
+
+		/// <summary>
+		/// Loads streamed settings: one "Name=Value" a line, "Child.Name=Value" for a sub-object.
+		/// </summary>
+		public static void VCL_LoadBinaryData( int aHandle, string aText )
+		{
+			foreach( string Line in aText.Split( '\n' ) )
+			{
+				int Equals = Line.IndexOf( '=' );
+				if( Equals <= 0 )
+					continue;
+
+				string Name = Line.Substring( 0, Equals ).Trim();
+				int Handle = aHandle;
+				for( int Dot = Name.IndexOf( '.' ); Dot > 0; Dot = Name.IndexOf( '.' ) )
+				{
+					Handle = VCL_GetObjectProperty( Handle, Name.Substring( 0, Dot ) );
+					Name = Name.Substring( Dot + 1 );
+				}
+
+				Set( Handle, Name, Line.Substring( Equals + 1 ).Trim() );
+			}
+		}
+
+		/// <summary>
+		/// Registers a managed callback for the named event; the engine calls its Delegate method.
+		/// </summary>
+		public static void VCL_SetMethodProperty( int aHandle, string aName, object aCallback )
+		{
+			NativeObject Object = Engine.Find( aHandle );
+			if( Object != null )
+				Object.SetMethod( aName, aCallback );
+		}
+
+		/// <summary>
+		/// A zero code and data unhook the named event.
+		/// </summary>
+		public static void VCL_SetMethodProperty( int aHandle, string aName, int aCode, int aData )
+		{
+			if( aCode == 0 && aData == 0 )
+				VCL_SetMethodProperty( aHandle, aName, null );
+		}
+
+		/// <summary>
+		/// Sends on the last frame that reached the object; false when none has.
+		/// </summary>
+		public static bool VCL_TakeSnapshot( int aHandle )
+		{
+			NativeObject Object = Engine.Find( aHandle );
+			return Object != null && Object.TakeSnapshot();
+		}
+
+		/// <summary>
+		/// The pins linked to the named pin of the object, each as the other object's handle and its
+		/// pin name.
+		/// </summary>
+		public static KeyValuePair<int, string>[] VCL_GetPinLinks( int aHandle, string aPinName )
+		{
+			NativeObject Object = Engine.Find( aHandle );
+			List<KeyValuePair<int, string>> Result = new List<KeyValuePair<int, string>>();
+			if( Object != null )
+				foreach( KeyValuePair<NativeObject, string> Link in Object.Links( aPinName ) )
+					Result.Add( new KeyValuePair<int, string>( Link.Key.Handle, Link.Value ) );
+
+			return Result.ToArray();
+		}
+
+		/// <summary>
+		/// A VCL TColor (0x00BBGGRR) from a colour.
+		/// </summary>
+		public static int GetVCLColor( Color aColor )
+		{
+			return aColor.R | ( aColor.G << 8 ) | ( aColor.B << 16 );
+		}
+
+		public static Color GetFromColorVCL( int aColor )
+		{
+			return Color.FromArgb( aColor & 0xFF, ( aColor >> 8 ) & 0xFF, ( aColor >> 16 ) & 0xFF );
+		}
+
+		/// <summary>
+		/// A colour from its 0xAARRGGBB value.
+		/// </summary>
+		public static Color GetFromAlphaColorVCL( uint aColor )
+		{
+			return Color.FromArgb( unchecked( (int)aColor ) );
+		}
+
+		/// <summary>
+		/// The stored value, ready for Convert: a bool as 1 or 0, streamed text in the invariant
+		/// culture.
+		/// </summary>
+		static object Get( int aHandle, string aName, object aDefault )
+		{
+			NativeObject Object = Engine.Find( aHandle );
+			object Value = Object == null ? null : Object.GetProperty( aName );
+			if( Value is bool )
+				return (bool)Value ? 1 : 0;
+
+			string Text = Value as string;
+			if( Text != null && aDefault != null && !( aDefault is string ) )
+				return Convert.ChangeType( Text.Length == 0 ? "0" : Text, aDefault.GetType(), System.Globalization.CultureInfo.InvariantCulture );
+
+			return Value ?? aDefault;
+		}
+
+		static void Set( int aHandle, string aName, object aValue )
+		{
+			NativeObject Object = Engine.Find( aHandle );
+			if( Object != null )
+				Object.SetProperty( aName, aValue );
+		}
+	}
+
+	/// <summary>
+	/// The table of native objects, and the links between their pins.
+	/// </summary>
+	internal static class Engine
+	{
+		public static readonly object Sync = new object();
+		static readonly Dictionary<int, NativeObject> Objects = new Dictionary<int, NativeObject>();
+		static readonly Dictionary<object, NativeObject> Owners = new Dictionary<object, NativeObject>();
+		static readonly Dictionary<string, List<KeyValuePair<NativeObject, string>>> LinkCache = new Dictionary<string, List<KeyValuePair<NativeObject, string>>>();
+		static int LastHandle;
+		static int ObjectsVersion;
+		static int CacheVersion = -1;
+
+		public static NativeObject Create( string aClassName, object aOwner, object aRoot, NativeObject aParent )
+		{
+			lock( Sync )
+			{
+				NativeObject Object = NativeObject.Make( aClassName );
+				Object.Handle = ++LastHandle;
+				Object.ClassName = aClassName;
+				Object.Owner = aOwner;
+				Object.Root = aRoot;
+				Object.Parent = aParent;
+				Objects[ Object.Handle ] = Object;
+				if( aOwner != null )
+					Owners[ aOwner ] = Object;
+
+				++ObjectsVersion;
+				return Object;
+			}
+		}
+
+		public static NativeObject Find( int aHandle )
+		{
+			lock( Sync )
+			{
+				NativeObject Object;
+				Objects.TryGetValue( aHandle, out Object );
+				return Object;
+			}
+		}
+
+		public static void Destroy( int aHandle )
+		{
+			NativeObject Object;
+			lock( Sync )
+			{
+				if( !Objects.TryGetValue( aHandle, out Object ) )
+					return;
+
+				Objects.Remove( aHandle );
+				if( Object.Owner != null && Owners.ContainsKey( Object.Owner ) && Owners[ Object.Owner ] == Object )
+					Owners.Remove( Object.Owner );
+
+				++ObjectsVersion;
+			}
+
+			Object.Destroyed();
+			foreach( NativeObject Child in Object.Children() )
+				Destroy( Child.Handle );
+		}
+	
+		/// <summary>
+		/// Worked out again only when pins or objects have come or gone since the last time.
+		/// </summary>
+		public static List<KeyValuePair<NativeObject, string>> Links( NativeObject aObject, string aPinName )
+		{
+			lock( Sync )
+			{
+				int Version = OpenWire.Proxy.Pin.Version * 7919 + ObjectsVersion;
+				if( Version != CacheVersion )
+				{
+					LinkCache.Clear();
+					CacheVersion = Version;
+				}
+
+				string Key = aObject.Handle + "." + aPinName;
+				List<KeyValuePair<NativeObject, string>> Result;
+				if( !LinkCache.TryGetValue( Key, out Result ) )
+					LinkCache[ Key ] = Result = FindLinks( aObject, aPinName );
+
+				return Result;
+			}
+		}
+
+		static List<KeyValuePair<NativeObject, string>> FindLinks( NativeObject aObject, string aPinName )
+		{
+			List<KeyValuePair<NativeObject, string>> Result = new List<KeyValuePair<NativeObject, string>>();
+			foreach( OpenWire.Proxy.Pin Pin in OpenWire.Proxy.Pin.All() )
+			{
+				NativeObject PinObject;
+				if( Pin.ConnectionData == null || !Owners.TryGetValue( Pin.Owner, out PinObject ) )
+					continue;
+
+				foreach( string Name in Pin.ConnectionData.Names )
+				{
+					KeyValuePair<NativeObject, string> Other = Resolve( PinObject.Root, Name );
+					if( Other.Key == null )
+						continue;
+
+					// Linked from this pin's side, or from the other pin's side.
+					KeyValuePair<NativeObject, string> Link = new KeyValuePair<NativeObject, string>( null, null );
+					if( PinObject == aObject && Pin.Name == aPinName )
+						Link = Other;
+					else if( Other.Key == aObject && Other.Value == aPinName )
+						Link = new KeyValuePair<NativeObject, string>( PinObject, Pin.Name );
+
+					if( Link.Key != null && !Result.Contains( Link ) )
+						Result.Add( Link );
+				}
+			}
+
+			return Result;
+		}
+
+		/// <summary>
+		/// "component.PinName": the component is a field of the root, or a control of that name on
+		/// it.
+		/// </summary>
+		static KeyValuePair<NativeObject, string> Resolve( object aRoot, string aName )
+		{
+			int Dot = aName.IndexOf( '.' );
+			object Owner = null;
+			if( aRoot != null && Dot > 0 )
+			{
+				string Component = aName.Substring( 0, Dot );
+				for( Type RootType = aRoot.GetType(); RootType != null && Owner == null; RootType = RootType.BaseType )
+				{
+					System.Reflection.FieldInfo Field = RootType.GetField( Component, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly );
+					if( Field != null )
+						Owner = Field.GetValue( aRoot );
+				}
+
+				System.Windows.Forms.Control Control = aRoot as System.Windows.Forms.Control;
+				if( Owner == null && Control != null )
+				{
+					System.Windows.Forms.Control[] Found = Control.Controls.Find( Component, true );
+					if( Found.Length > 0 )
+						Owner = Found[ 0 ];
+				}
+			}
+
+			NativeObject Object;
+			if( Owner == null || !Owners.TryGetValue( Owner, out Object ) )
+				return new KeyValuePair<NativeObject, string>( null, null );
+
+			return new KeyValuePair<NativeObject, string>( Object, aName.Substring( Dot + 1 ) );
+		}
+	}
+}

@@ -159,6 +159,27 @@ namespace Vcl.Native
 		}
 
 		/// <summary>
+		/// The pixels of a frame buffer (0xRRGGBB, row by row from the top) and its size.
+		/// </summary>
+		public static int[] VCL_GetBufferPixels( int aBuffer, out int aWidth, out int aHeight )
+		{
+			BufferObject Buffer = Engine.Find( aBuffer ) as BufferObject;
+			aWidth = Buffer == null ? 0 : Buffer.Frame.Width;
+			aHeight = Buffer == null ? 0 : Buffer.Frame.Height;
+			return Buffer == null ? new int[ 0 ] : Buffer.Frame.Pixels;
+		}
+
+		/// <summary>
+		/// Gives the buffer pixels of its own, a copy of the ones it had when aCopy is set.
+		/// </summary>
+		public static void VCL_UniqueBuffer( int aBuffer, bool aCopy )
+		{
+			BufferObject Buffer = Engine.Find( aBuffer ) as BufferObject;
+			if( Buffer != null )
+				Buffer.Unique( aCopy );
+		}
+
+		/// <summary>
 		/// The pins linked to the named pin of the object, each as the other object's handle and its
 		/// pin name.
 		/// </summary>

@@ -6,7 +6,7 @@ using System.Reflection;
 
 namespace Vcl.Native
 {
-	internal class NativeObject
+	internal partial class NativeObject
 	{
 		public int Handle;
 		public string ClassName;
@@ -25,7 +25,15 @@ namespace Vcl.Native
 
 		public static NativeObject Make( string aClassName )
 		{
-			return new NativeObject();
+			switch( aClassName )
+			{
+				case "TVLAVIPlayer":
+					return new PlayerObject();
+				case "TVLVideoBuffer":
+					return new BufferObject();
+				default:
+					return new NativeObject();
+			}
 		}
 
 		/// <summary>
@@ -117,11 +125,6 @@ namespace Vcl.Native
 			}
 
 			return true;
-		}
-
-		public virtual bool TakeSnapshot()
-		{
-			return false;
 		}
 
 		public virtual void Loaded()

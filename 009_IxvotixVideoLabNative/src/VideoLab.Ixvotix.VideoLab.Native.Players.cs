@@ -36,3 +36,18 @@ namespace Ixvotix.VideoLab.Native
 		}
     }
 }
+
+namespace Ixvotix.VideoLab.Native
+{
+    public class TVLGenericFilter
+    {
+        static public void _LoagVCLLibrary_()
+        {
+            Module1.VCL_LoadLibrary();
+        }
+
+		public TVLGenericFilter()
+		{
+		}
+    }
+}

@@ -2,6 +2,9 @@ using System.Collections.Generic;
 using System.Reflection;
 using Vcl.Native;
 
+// WinForms under Mono is not safe to drive from several threads at once, so the tests run one by one.
+[assembly: Xunit.CollectionBehavior( DisableTestParallelization = true )]
+
 namespace Ixvotix.Tests
 {
 	static class FormHelpers

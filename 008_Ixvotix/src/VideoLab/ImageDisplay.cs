@@ -17,11 +17,14 @@ namespace Ixvotix.VideoLab
 		int m_Handle;
 		bool m_Pending;
 		OpenWire.Proxy.SinkPin __m_VCL_InputPin;
+		readonly Ixvotix.VideoLab.Native.VLGenericFilter._VideoProcessDataEvent_ m_FrameDispatch;
+		Bitmap m_Frame;
 
 		public ImageDisplay( IComponent root )
 		{
 			m_Root = root;
 			SetStyle( ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint, true );
+			m_FrameDispatch = new Ixvotix.VideoLab.Native.VLGenericFilter._VideoProcessDataEvent_( this );
 			__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin" );
 			OpenWire.Proxy.Pin.OWPinRegister( InputPin );
 			Native.TVLImageDisplay._LoagVCLLibrary_();
@@ -63,7 +66,79 @@ namespace Ixvotix.VideoLab
 		void Open()
 		{
 			m_Handle = Vcl.Native.Access.VCL_CreateObject( "TVLImageDisplay", this, m_Root );
+			m_FrameDispatch.AddReff( m_Handle, "OnProcessData", ShowFrame );
 			Vcl.Native.Access.VCL_Loaded( m_Handle );
+		}
+
+		/// <summary>
+		/// The last frame that reached the display, or null.
+		/// </summary>
+		public Bitmap GetFrame()
+		{
+			lock( this )
+				return m_Frame == null ? null : (Bitmap)m_Frame.Clone();
+		}
+
+		/// <summary>
+		/// Runs on the thread that carries the frame: keeps a copy, and has the UI thread paint it.
+		/// </summary>
+		void ShowFrame( object Sender, VideoProcessDataEventArgs Args )
+		{
+			VideoBuffer Buffer = Args.InBuffer;
+			int Width = Buffer.GetWidth();
+			int Height = Buffer.GetHeight();
+			if( Width <= 0 || Height <= 0 )
+				return;
+
+			Bitmap Frame = new Bitmap( Width, Height, System.Drawing.Imaging.PixelFormat.Format32bppRgb );
+			System.Drawing.Imaging.BitmapData Data = Frame.LockBits( new Rectangle( 0, 0, Width, Height ), System.Drawing.Imaging.ImageLockMode.WriteOnly, Frame.PixelFormat );
+			int[] Pixels = new int[ Width * Height ];
+			for( int x = 0; x < Width; ++x )
+			{
+				VideoBuffer.Column Column = Buffer[ x ];
+				for( int y = 0; y < Height; ++y )
+					Pixels[ y * Width + x ] = Column[ y ];
+			}
+
+			for( int y = 0; y < Height; ++y )
+				System.Runtime.InteropServices.Marshal.Copy( Pixels, y * Width, Data.Scan0 + y * Data.Stride, Width );
+
+			Frame.UnlockBits( Data );
+			lock( this )
+			{
+				if( m_Frame != null )
+					m_Frame.Dispose();
+
+				m_Frame = Frame;
+			}
+
+			if( IsHandleCreated && !IsDisposed )
+			{
+				try
+				{
+					BeginInvoke( (MethodInvoker)Invalidate );
+				}
+				catch( InvalidOperationException )
+				{
+					// The window went away while the frame was on its way.
+				}
+			}
+		}
+
+		protected override void OnPaint( PaintEventArgs e )
+		{
+			base.OnPaint( e );
+			lock( this )
+			{
+				if( m_Frame == null )
+					return;
+
+				e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+				if( Center )
+					e.Graphics.DrawImage( m_Frame, ( ClientSize.Width - m_Frame.Width ) / 2, ( ClientSize.Height - m_Frame.Height ) / 2, m_Frame.Width, m_Frame.Height );
+				else
+					e.Graphics.DrawImage( m_Frame, new Rectangle( System.Drawing.Point.Empty, ClientSize ) );
+			}
 		}
 
 		public void BeginInit()
@@ -84,6 +159,7 @@ namespace Ixvotix.VideoLab
 			if( disposing )
 			{
 				OpenWire.Proxy.Pin.OWPinDeleted( InputPin );
+				m_FrameDispatch.ClearReff( m_Handle, "OnProcessData" );
 				if( m_Handle != 0 )
 					Vcl.Native.Access.VCL_DestroyObject( m_Handle );
 

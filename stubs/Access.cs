@@ -122,12 +122,32 @@ namespace Vcl.Native
 				int Handle = aHandle;
 				for( int Dot = Name.IndexOf( '.' ); Dot > 0; Dot = Name.IndexOf( '.' ) )
 				{
-					Handle = VCL_GetObjectProperty( Handle, Name.Substring( 0, Dot ) );
+					string Part = Name.Substring( 0, Dot );
+					if( Part.StartsWith( "Items[" ) && Part.EndsWith( "]" ) )
+						Handle = Item( Handle, int.Parse( Part.Substring( 6, Part.Length - 7 ) ) );
+					else
+						Handle = VCL_GetObjectProperty( Handle, Part );
+
 					Name = Name.Substring( Dot + 1 );
 				}
 
 				Set( Handle, Name, Line.Substring( Equals + 1 ).Trim() );
 			}
+		}
+
+		/// <summary>
+		/// The item of the native collection at the index, added (with those before it) if missing.
+		/// </summary>
+		static int Item( int aHandle, int aIndex )
+		{
+			NativeObject Object = Engine.Find( aHandle );
+			if( Object == null )
+				return 0;
+
+			while( VCL_GetCollectionItems( aHandle ).Length <= aIndex )
+				Object.AddItem( -1 );
+
+			return VCL_GetCollectionItems( aHandle )[ aIndex ];
 		}
 
 		/// <summary>
@@ -156,6 +176,52 @@ namespace Vcl.Native
 		{
 			NativeObject Object = Engine.Find( aHandle );
 			return Object != null && Object.TakeSnapshot();
+		}
+
+		/// <summary>
+		/// A node given pictures rather than frames: like a frame at one of its inputs, the first
+		/// one comes out unchanged.
+		/// </summary>
+		public static Bitmap VCL_ProcessBitmaps( int aHandle, params Bitmap[] aBitmaps )
+		{
+			if( Engine.Find( aHandle ) == null || aBitmaps.Length == 0 || aBitmaps[ 0 ] == null )
+				return null;
+
+			return (Bitmap)aBitmaps[ 0 ].Clone();
+		}
+
+		/// <summary>
+		/// The handles of the items of a native collection.
+		/// </summary>
+		public static int[] VCL_GetCollectionItems( int aHandle )
+		{
+			NativeObject Object = Engine.Find( aHandle );
+			lock( Engine.Sync )
+				return Object == null ? new int[ 0 ] : Object.Items.ToArray();
+		}
+
+		/// <summary>
+		/// Adds a new item at the index (at the end when out of range); returns its handle.
+		/// </summary>
+		public static int VCL_AddCollectionItem( int aHandle, int aIndex )
+		{
+			NativeObject Object = Engine.Find( aHandle );
+			if( Object == null )
+				return 0;
+
+			return Object.AddItem( aIndex ).Handle;
+		}
+
+		public static void VCL_RemoveCollectionItem( int aHandle, int aItem )
+		{
+			NativeObject Object = Engine.Find( aHandle );
+			if( Object == null )
+				return;
+
+			lock( Engine.Sync )
+				Object.Items.Remove( aItem );
+
+			Engine.Destroy( aItem );
 		}
 
 		/// <summary>
@@ -301,6 +367,13 @@ namespace Vcl.Native
 			Object.Destroyed();
 			foreach( NativeObject Child in Object.Children() )
 				Destroy( Child.Handle );
+
+			int[] Items;
+			lock( Sync )
+				Items = Object.Items.ToArray();
+
+			foreach( int Item in Items )
+				Destroy( Item );
 		}
 	
 		/// <summary>
@@ -332,21 +405,21 @@ namespace Vcl.Native
 			foreach( OpenWire.Proxy.Pin Pin in OpenWire.Proxy.Pin.All() )
 			{
 				NativeObject PinObject;
-				if( Pin.ConnectionData == null || !Owners.TryGetValue( Pin.Owner, out PinObject ) )
+				if( !Owners.TryGetValue( Pin.Owner, out PinObject ) )
 					continue;
 
-				foreach( string Name in Pin.ConnectionData.Names )
+				foreach( KeyValuePair<string, string> Connection in Pin.Connections() )
 				{
-					KeyValuePair<NativeObject, string> Other = Resolve( PinObject.Root, Name );
+					KeyValuePair<NativeObject, string> Other = Resolve( PinObject.Root, Connection.Value );
 					if( Other.Key == null )
 						continue;
 
 					// Linked from this pin's side, or from the other pin's side.
 					KeyValuePair<NativeObject, string> Link = new KeyValuePair<NativeObject, string>( null, null );
-					if( PinObject == aObject && Pin.Name == aPinName )
+					if( PinObject == aObject && Connection.Key == aPinName )
 						Link = Other;
 					else if( Other.Key == aObject && Other.Value == aPinName )
-						Link = new KeyValuePair<NativeObject, string>( PinObject, Pin.Name );
+						Link = new KeyValuePair<NativeObject, string>( PinObject, Connection.Key );
 
 					if( Link.Key != null && !Result.Contains( Link ) )
 						Result.Add( Link );

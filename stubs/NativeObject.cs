@@ -78,6 +78,22 @@ namespace Vcl.Native
 			}
 		}
 
+		/// <summary>
+		/// A new item of this native collection, at the index or at the end.
+		/// </summary>
+		public NativeObject AddItem( int aIndex )
+		{
+			lock( Engine.Sync )
+			{
+				NativeObject Item = Engine.Create( ClassName + ".Item", null, Root, this );
+				if( aIndex < 0 || aIndex > Items.Count )
+					aIndex = Items.Count;
+
+				Items.Insert( aIndex, Item.Handle );
+				return Item;
+			}
+		}
+
 		public NativeObject[] Children()
 		{
 			lock( Engine.Sync )

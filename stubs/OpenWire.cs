@@ -103,6 +103,17 @@ namespace OpenWire.Proxy
 
 		public PinConnections ConnectionData { get; set; }
 
+		/// <summary>
+		/// Each link of this pin: the name of the pin of this owner it starts from, and the
+		/// "component.PinName" it goes to.
+		/// </summary>
+		public virtual IEnumerable<KeyValuePair<string, string>> Connections()
+		{
+			if( ConnectionData != null )
+				foreach( string Other in ConnectionData.Names )
+					yield return new KeyValuePair<string, string>( Name, Other );
+		}
+
 		public static void OWPinRegister( Pin aPin )
 		{
 			if( aPin == null || aPin.Owner == null )
@@ -219,6 +230,78 @@ namespace OpenWire.Proxy
 		}
 
 		public StatePin( object aOwner, string aName, Pin aOther ) : base( aOwner, aName, aOther )
+		{
+		}
+	}
+
+	/// <summary>
+	/// A sink pin that takes several sources at once.
+	/// </summary>
+	public class MultiSinkPin : SinkPin
+	{
+		public MultiSinkPin()
+		{
+		}
+
+		public MultiSinkPin( object aOwner, string aName ) : base( aOwner, aName )
+		{
+		}
+
+		public MultiSinkPin( object aOwner, string aName, Pin aOther ) : base( aOwner, aName, aOther )
+		{
+		}
+	}
+
+	/// <summary>
+	/// A numbered list of pins under one name: pin i is "Name[i]". Each entry of its
+	/// connections says which of its pins it links: "[i]component.PinName".
+	/// </summary>
+	public class PinList : Pin
+	{
+		public PinList()
+		{
+		}
+
+		public PinList( object aOwner, string aName ) : base( aOwner, aName )
+		{
+		}
+
+		public PinList( object aOwner, string aName, PinList aOther ) : base( aOwner, aName, aOther )
+		{
+			if( aOther != null )
+				Count = aOther.Count;
+		}
+
+		/// <summary>
+		/// How many pins the list has.
+		/// </summary>
+		public int Count { get; set; }
+
+		public override IEnumerable<KeyValuePair<string, string>> Connections()
+		{
+			foreach( KeyValuePair<string, string> Link in base.Connections() )
+			{
+				int Close = Link.Value.IndexOf( ']' );
+				if( Link.Value.StartsWith( "[" ) && Close > 1 )
+					yield return new KeyValuePair<string, string>( Name + Link.Value.Substring( 0, Close + 1 ), Link.Value.Substring( Close + 1 ) );
+			}
+		}
+	}
+
+	/// <summary>
+	/// A pin list whose owner decides how many pins it has.
+	/// </summary>
+	public class PinListOwner : PinList
+	{
+		public PinListOwner()
+		{
+		}
+
+		public PinListOwner( object aOwner, string aName ) : base( aOwner, aName )
+		{
+		}
+
+		public PinListOwner( object aOwner, string aName, PinList aOther ) : base( aOwner, aName, aOther )
 		{
 		}
 	}

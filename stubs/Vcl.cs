@@ -113,12 +113,22 @@ namespace Vcl
 			return m_Handle;
 		}
 
+		/// <summary>
+		/// The streamed state kept for the native object.
+		/// </summary>
+		protected VclBinaryData fBinaryData;
+
 		[Browsable( false )]
 		[DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden )]
 		public virtual VclBinaryData InternalData
 		{
-			get { return null; }
-			set { }
+			get { return fBinaryData; }
+			set
+			{
+				fBinaryData = value;
+				if( fBinaryData != null )
+					fBinaryData.SetOwner( this );
+			}
 		}
 
 		protected void OpenVcl( string aClassName, bool FormInitSection )
@@ -297,9 +307,26 @@ namespace Vcl
 			return false;
 		}
 
+		/// <summary>
+		/// Without a name of its own a property object is its container's native object, unless
+		/// it says otherwise.
+		/// </summary>
+		protected virtual bool Get_Uses_Container_Handle()
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// Binds the object to a native object made for it after it was built.
+		/// </summary>
+		internal void Attach_VCL_Handle( int aHandle )
+		{
+			m_Handle = aHandle;
+		}
+
 		public int Get_Own_Handle()
 		{
-			if( m_Handle != 0 || m_Container == null )
+			if( m_Handle != 0 || m_Container == null || ( m_PropertyName == null && !Get_Uses_Container_Handle() ) )
 				return m_Handle;
 
 			int ContainerHandle = m_Container.Get_Own_Handle();
@@ -314,12 +341,22 @@ namespace Vcl
 			return Get_Own_Handle();
 		}
 
+		/// <summary>
+		/// The streamed state kept for the native object.
+		/// </summary>
+		protected VclBinaryData fBinaryData;
+
 		[Browsable( false )]
 		[DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden )]
 		public virtual VclBinaryData InternalData
 		{
-			get { return null; }
-			set { }
+			get { return fBinaryData; }
+			set
+			{
+				fBinaryData = value;
+				if( fBinaryData != null )
+					fBinaryData.SetOwner( this );
+			}
 		}
 
 		public virtual void VCL_PopulateStorage( bool InvalidateHandle )

@@ -140,6 +140,16 @@ public partial class CombineFrameSize : Vcl.VclProperty
 	[System.ComponentModel.Description("The way the size of the output frame will be calculated when the streaming starts.")]
 	public CombineSizeMode SizeMode
 	{
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.SizeMode.Get();
+
+			if( Get_Own_Handle() != 0 )
+				return Ixvotix.VideoLab.Native.TVLCombineFrameSize.GetSizeMode( Get_Own_Handle() );
+
+			return (CombineSizeMode)(1);
+		}
 		set
 		{
 			if (Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == null)

@@ -112,6 +112,16 @@ public partial class MultiInput : Vcl.VclComponent
 	[System.ComponentModel.Description("Specifies the mixer behavior after the input streams have stopped.")]
 	public MixerAfterStop AfterStop
 	{
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.AfterStop.Get();
+
+			if( Get_Own_Handle() != 0 )
+				return (MixerAfterStop)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "AfterStop" );
+
+			return (MixerAfterStop)(0);
+		}
 		set
 		{
 			// With no handle, the first write creates storage; after that, writes go to storage

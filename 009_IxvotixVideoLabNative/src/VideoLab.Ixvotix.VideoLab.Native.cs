@@ -162,6 +162,11 @@ namespace Ixvotix.VideoLab.Native
             Module1.VCL_LoadLibrary();
         }
 
+        static public System.Drawing.Bitmap ProcessBitmap( int Instance, System.Drawing.Bitmap ABitmap1, System.Drawing.Bitmap ABitmap2 )
+        {
+            return Vcl.Native.Access.VCL_ProcessBitmaps( Instance, ABitmap1, ABitmap2 );
+        }
+
 		public TVLCombine()
 		{
 		}

@@ -38,8 +38,9 @@ namespace Ixvotix.Tests
 			Segment.StopFrame = 3;
 			Root.player1.PlaySegment = Segment;
 			Root.player1.OutputPin = new OpenWire.Proxy.SourcePin { ConnectionData = new OpenWire.PinConnections( "filter1.InputPin" ) };
-			( (ISupportInitialize)Root.player1 ).EndInit();
+			// The filter is ready before the player starts, so it sees the first frame too.
 			( (ISupportInitialize)Root.filter1 ).EndInit();
+			( (ISupportInitialize)Root.player1 ).EndInit();
 			try
 			{
 				for( int i = 0; i < 300 && Root.player1.Enabled; ++i )

@@ -110,9 +110,19 @@ public class Combine : CommonCombine
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 	[Browsable(true)]
 	[Description("The combine operation.")]
-	[DefaultValue(CombineOperation.coMultiply)]
+	[DefaultValue(CombineOperation.Multiply)]
 	public CombineOperation CombineOperation
 	{
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.CombineOperation.Get();
+
+			if( Get_Own_Handle() != 0 )
+				return (CombineOperation)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "CombineOperation" );
+
+			return CombineOperation.Multiply;
+		}
 		set
 		{
 			// Without a native object the value is buffered. Once storage exists it receives every
@@ -189,6 +199,16 @@ public class Combine : CommonCombine
 	[Description("Specifies the frame rate source.")]
 	public FrameRateSource RateSource
 	{
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.RateSource.Get();
+
+			if( Get_Own_Handle() != 0 )
+				return (FrameRateSource)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "RateSource" );
+
+			return FrameRateSource.rsLargest;
+		}
 		set
 		{
 			if( Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == null )
@@ -505,6 +525,16 @@ public class RemapRadius : Vcl.VclProperty
 	[Description("Specifies the radius mode of the region.")]
 	public RemapRadiusMode Mode
 	{
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.Mode.Get();
+
+			if( Get_Own_Handle() != 0 )
+				return (RemapRadiusMode)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Mode" );
+
+			return RemapRadiusMode.vrmVideoFrame;
+		}
 		set
 		{
 			if( Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == null )

@@ -31,6 +31,8 @@ namespace Vcl.Native
 					return new PlayerObject();
 				case "TVLVideoBuffer":
 					return new BufferObject();
+				case "TVLSnapshot":
+					return new SnapshotObject();
 				default:
 					return new NativeObject();
 			}

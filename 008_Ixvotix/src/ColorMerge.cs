@@ -115,7 +115,17 @@ public class ColorMerge : Ixvotix.VideoLab.MultiInput
 	[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
 	public Ixvotix.VideoLab.ColorMode ColorMode
 	{
-		// Write-only: ColorMode has no getter, yet VCL_PopulateStorage reads it.
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.ColorMode.Get();
+
+			if( Get_Own_Handle() != 0 )
+				return (Ixvotix.VideoLab.ColorMode)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ColorMode" );
+
+			return Ixvotix.VideoLab.ColorMode.RGB;
+		}
+
 		set
 		{ 
 			if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )

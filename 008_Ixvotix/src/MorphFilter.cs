@@ -74,7 +74,7 @@ public partial class MorphFilter : CommonROIMatrixFilterIntermidiate
 		}
 	}
 	
-	[Editor(typeof(Ixvotix.Design.VideoLab.LocalPropertyEditor), typeof(UITypeEditor)), Browsable(true), DefaultValue(MorphType.mtErode), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), Description(@"The Morph type to be used - Erode or Dilate.")]
+	[Editor(typeof(Ixvotix.Design.VideoLab.LocalPropertyEditor), typeof(UITypeEditor)), Browsable(true), DefaultValue(MorphType.Erode), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), Description(@"The Morph type to be used - Erode or Dilate.")]
 	public MorphType MorphType
 	{
 		get
@@ -88,7 +88,7 @@ public partial class MorphFilter : CommonROIMatrixFilterIntermidiate
 			{
 				return (MorphType)Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "MorphType");
 			}
-			return MorphType.mtErode;
+			return MorphType.Erode;
 		}
 		set
 		{

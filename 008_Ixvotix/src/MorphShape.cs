@@ -67,7 +67,7 @@ public partial class MorphShape : Vcl.VclProperty
 		base.VCL_PopulateFromStorage();
 	}
 	#endregion
-	[Editor(typeof(Ixvotix.Design.VideoLab.LocalPropertyEditor), typeof(UITypeEditor)), Description(@"Morph shape type."), Browsable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), DefaultValue(MorphShapeType.msTSquare)]
+	[Editor(typeof(Ixvotix.Design.VideoLab.LocalPropertyEditor), typeof(UITypeEditor)), Description(@"Morph shape type."), Browsable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), DefaultValue(MorphShapeType.Rect)]
 	public MorphShapeType ShapeType
 	{
 		get
@@ -84,7 +84,7 @@ public partial class MorphShape : Vcl.VclProperty
 				return (MorphShapeType)Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "ShapeType");
 			}
 			// No storage and no handle: report the same value as DefaultValue.
-			return MorphShapeType.msTSquare;
+			return MorphShapeType.Rect;
 		}
 		set
 		{

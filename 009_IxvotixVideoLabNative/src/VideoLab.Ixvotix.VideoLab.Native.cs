@@ -98,6 +98,26 @@ namespace Ixvotix.VideoLab.Native
 
     public class TVLMergeChannels
     {
+        static public int GetChannel1( int Instance )
+        {
+            return Vcl.Native.Access.VCL_GetObjectProperty( Instance, "Channel1" );
+        }
+
+        static public int GetChannel2( int Instance )
+        {
+            return Vcl.Native.Access.VCL_GetObjectProperty( Instance, "Channel2" );
+        }
+
+        static public int GetChannel3( int Instance )
+        {
+            return Vcl.Native.Access.VCL_GetObjectProperty( Instance, "Channel3" );
+        }
+
+        static public int GetChannel4( int Instance )
+        {
+            return Vcl.Native.Access.VCL_GetObjectProperty( Instance, "Channel4" );
+        }
+
 		public TVLMergeChannels()
 		{
 		}

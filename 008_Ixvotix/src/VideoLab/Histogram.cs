@@ -5,7 +5,6 @@ using OpenWire.Proxy;
 using Vcl;
 using Vcl.Native;
 using static Vcl.Native.Access;
-using VideoLab;
 using Ixvotix.VideoLab.Native;
 using OpenWire;
 namespace Ixvotix.VideoLab

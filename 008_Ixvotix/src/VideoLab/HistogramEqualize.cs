@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using Vcl;
 using Vcl.Native;
-using VideoLab;
 using Ixvotix.VideoLab.Native;
 using OpenWire;
 namespace Ixvotix.VideoLab

@@ -81,6 +81,16 @@ namespace Ixvotix.VideoLab
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		public HueVectorMode Mode
 		{
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.Mode.Get();
+
+				if( Get_Own_Handle() != 0 )
+					return (HueVectorMode)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Mode" );
+
+				return (HueVectorMode)(0);
+			}
 			set
 			{
 				// With no native handle yet, the value is parked in temporary storage and applied

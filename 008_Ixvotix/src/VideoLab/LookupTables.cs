@@ -71,6 +71,16 @@ namespace Ixvotix.VideoLab
 #endif
         public ColorLookupMode LookupMode
         {
+            get
+            {
+                if( __VCL_TMP_Storage__ != null )
+                    return __VCL_TMP_Storage__.LookupMode.Get();
+
+                if( Get_Own_Handle() != 0 )
+                    return (ColorLookupMode)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "LookupMode" );
+
+                return ColorLookupMode.ByteValue;
+            }
             set
             {
                 if( ( Get_Own_Handle() == 0 )

@@ -10,7 +10,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 
-using Ixvotix.BasicTypes;
 using Vcl;
 
 namespace Ixvotix.VideoLab

@@ -65,17 +65,27 @@ namespace Ixvotix.VideoLab
 		}
 
 		/// <summary>
-		/// The designer treats Difference as the default and skips serializing it.
+		/// The designer treats AbsDiff as the default and skips serializing it.
 		/// </summary>
-		[DefaultValue(FrameChangeOperation.Difference)]
+		[DefaultValue(FrameChangeOperation.AbsDiff)]
 		[DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		[Browsable(true)]
 		[Description("The operation to be performed between the new and the old video frame.")]
 		[Editor( typeof(Ixvotix.Design.VideoLab.LocalPropertyEditor), typeof(UITypeEditor))]
 		public FrameChangeOperation FrameChangeOperation
 		{
-			// Write-only: without a handle the value goes to storage, otherwise it is sent as an
-			// int to the native property.
+			get
+			{
+				if(__VCL_TMP_Storage__ != null)
+					return __VCL_TMP_Storage__.FrameChangeOperation.Get();
+
+				if(this.Get_Own_Handle() != 0)
+					return (FrameChangeOperation)Vcl.Native.Access.VCL_GetIntegerProperty( this.Get_VCL_Handle(), "FrameChangeOperation" );
+
+				return FrameChangeOperation.AbsDiff;
+			}
+			// Without a handle the value goes to storage, otherwise it is sent as an int to the
+			// native property.
 			set
 			{
 				if(this.Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == null)

@@ -1,0 +1,29 @@
+// Stand-in for the native engine's snapshot node (TVLSnapshot): it keeps the last frame that
+// reached it and sends it out of its OutputPin only when a snapshot is taken, rather than
+// passing every frame on as the other nodes do.
+namespace Vcl.Native
+{
+	internal class SnapshotObject : NativeObject
+	{
+		Frame m_Frame;
+
+		public override void Receive( string aPinName, Frame aFrame )
+		{
+			lock( Engine.Sync )
+				m_Frame = aFrame;
+		}
+
+		public override bool TakeSnapshot()
+		{
+			Frame Frame;
+			lock( Engine.Sync )
+				Frame = m_Frame;
+
+			if( Frame == null )
+				return false;
+
+			Send( "OutputPin", Frame );
+			return true;
+		}
+	}
+}

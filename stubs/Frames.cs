@@ -83,18 +83,25 @@ namespace Vcl.Native
 		/// </summary>
 		public virtual void Receive( string aPinName, Frame aFrame )
 		{
-			bool Started;
-			lock( Engine.Sync )
-			{
-				Started = m_LastStream != aFrame.Stream;
-				m_LastStream = aFrame.Stream;
-				m_LastFrame = aFrame;
-			}
-
-			if( Started )
+			if( Remember( aFrame ) )
 				Raise( "OnStart", Handle );
 
 			Send( "OutputPin", Process( aFrame ) );
+		}
+
+		/// <summary>
+		/// Keeps the frame as the last one that reached this object; true when it begins a new
+		/// stream.
+		/// </summary>
+		protected bool Remember( Frame aFrame )
+		{
+			lock( Engine.Sync )
+			{
+				bool Started = m_LastStream != aFrame.Stream;
+				m_LastStream = aFrame.Stream;
+				m_LastFrame = aFrame;
+				return Started;
+			}
 		}
 
 		Frame Process( Frame aFrame )

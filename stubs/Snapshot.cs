@@ -5,25 +5,9 @@ namespace Vcl.Native
 {
 	internal class SnapshotObject : NativeObject
 	{
-		Frame m_Frame;
-
 		public override void Receive( string aPinName, Frame aFrame )
 		{
-			lock( Engine.Sync )
-				m_Frame = aFrame;
-		}
-
-		public override bool TakeSnapshot()
-		{
-			Frame Frame;
-			lock( Engine.Sync )
-				Frame = m_Frame;
-
-			if( Frame == null )
-				return false;
-
-			Send( "OutputPin", Frame );
-			return true;
+			Remember( aFrame );
 		}
 	}
 }

@@ -160,6 +160,13 @@ namespace Ixvotix.SignalLab
 			}
 		}
 
+		/// <summary>
+		/// The offset of the native object of that handle, with no container.
+		/// </summary>
+		public Offset( int handle ) : base( handle )
+		{
+		}
+
 		public Offset( Vcl.IVclContainer container, int handle ) : this( container, handle, null )
 		{
 		}

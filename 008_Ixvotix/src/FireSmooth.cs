@@ -135,11 +135,22 @@ public class FireSmooth : Vcl.VclProperty
 	[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 	[System.ComponentModel.Editor(typeof(Ixvotix.Design.VideoLab.LocalPropertyEditor), typeof(System.Drawing.Design.UITypeEditor) )]
 	[System.ComponentModel.Description("Specifies the fire smoothing mask size.")]
-	[System.ComponentModel.DefaultValue( Ixvotix.VideoLab.FixedMaskSize.msFastest )]
+	[System.ComponentModel.DefaultValue( Ixvotix.VideoLab.FixedMaskSize._3x3 )]
 	[System.ComponentModel.Browsable(true)]
 
 	public Ixvotix.VideoLab.FixedMaskSize MaskSize
 	{
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.MaskSize.Get();
+
+			if( Get_Own_Handle() != 0 )
+				return (Ixvotix.VideoLab.FixedMaskSize)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "MaskSize" );
+
+			return Ixvotix.VideoLab.FixedMaskSize._3x3;
+		}
+
 		set
 		{
 			// Same rule as Enabled: without a handle, the value is buffered rather than sent to
@@ -170,6 +181,15 @@ public class FireSmooth : Vcl.VclProperty
         }
 
         base.VCL_DestroyIntStorge();
+	}
+
+	/// <summary>
+	/// Its native object is the smoothing sub-object the fire hands it, never the fire itself;
+	/// built on a zero handle it holds its values until the fire rebuilds it on that sub-object.
+	/// </summary>
+	protected override bool Get_Uses_Container_Handle()
+	{
+		return false;
 	}
 
 	public FireSmooth( System.Int32 handle ) : base( handle ) {}

@@ -79,6 +79,16 @@ namespace Ixvotix.VideoLab
 		[System.ComponentModel.Description("Specifies the capture size mode.")]
 		public  Ixvotix.VideoLab.CaptureSizeMode Mode
 		{
+			get
+			{
+				if( this.__VCL_TMP_Storage__ != null )
+					return this.__VCL_TMP_Storage__.Mode.Get();
+
+				if( Get_Own_Handle() != 0 )
+					return (Ixvotix.VideoLab.CaptureSizeMode)Vcl.Native.Access.VCL_GetIntegerProperty( this.Get_VCL_Handle(),"Mode" );
+
+				return CaptureSizeMode.SameAsRegion;
+			}
 			set
 			{
 				// With no handle and no storage yet, storage is created so the value is kept until

@@ -157,6 +157,17 @@ public class Fire : CommonROIGenFilter
     [ System.ComponentModel.Browsable( true ) ]
     public FireColor FireColor
 	{
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.FireColor.Get();
+
+			if( Get_Own_Handle() != 0 )
+				return Ixvotix.VideoLab.Native.TVLFire.GetFireColor( Get_Own_Handle() );
+
+			else
+				return VideoLab.FireColor.Default;
+		}
 		set
 		{
 			// The first write made before a native handle exists creates the buffer. Later writes,
@@ -868,7 +879,7 @@ public class Fire : CommonROIGenFilter
     }
 
 // Temporary storage
-    sealed private class __T_VCL_TMP_STORAGE__
+    private class __T_VCL_TMP_STORAGE__
 	{
 		public Vcl.VclTmpStorage<Ixvotix.VideoLab.FireColor> FireColor;
 		public Vcl.VclTmpStorage<UInt32> Flammability;

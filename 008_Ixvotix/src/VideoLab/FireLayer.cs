@@ -29,7 +29,7 @@ public class FireLayer : DrawFilterLayer
 			__T_VCL_TMP_STORAGE__ MyStorage = new __T_VCL_TMP_STORAGE__();
 			// With no native handle there is nothing to read, so the storage stays empty and every
 			// entry reports unassigned until a setter fills it.
-			if (this.Get_Own_Handle() != ((IntPtr)(0)))
+			if (this.Get_Own_Handle() != 0)
 			{
 				MyStorage.FireColor.Set(this.FireColor);
 				MyStorage.Flammability.Set(this.Flammability);
@@ -60,7 +60,7 @@ public class FireLayer : DrawFilterLayer
 	{
 		// Without a handle the pending values are kept, so they can still be applied when a handle
 		// appears later.
-		if(this.Get_Own_Handle() != (IntPtr)0)
+		if(this.Get_Own_Handle() != 0)
 		{
 			this.Remove_VCL_Child(__m_VCL_Smooth);
 			// The old smoothing object is passed in so its settings carry over onto the wrapper
@@ -134,11 +134,11 @@ public class FireLayer : DrawFilterLayer
 			// it; without this the child list would keep pointing at the discarded object.
 			this.Remove_VCL_Child(__m_VCL_Smooth);
 			// The new wrapper copies its settings from the assigned value; without a handle it is
-			// built on a zero pointer and only holds them.
-			if (this.Get_Own_Handle() != (IntPtr)0)
+			// built on a zero handle and only holds them.
+			if (this.Get_Own_Handle() != 0)
 				__m_VCL_Smooth		= new Ixvotix.VideoLab.FireSmooth(this, TVLFireLayer.GetSmooth(this.Get_Own_Handle()), value);
 			else
-				__m_VCL_Smooth		= new Ixvotix.VideoLab.FireSmooth(this, IntPtr.Zero, value);
+				__m_VCL_Smooth		= new Ixvotix.VideoLab.FireSmooth(this, 0, value);
 		}
 	}
 
@@ -149,11 +149,21 @@ public class FireLayer : DrawFilterLayer
 	[Description("Specifies the color of the flames.")]
 	public FireColor FireColor
 	{
+		get
+		{
+			if (__VCL_TMP_Storage__ != null)
+				return __VCL_TMP_Storage__.FireColor.Get();
+
+			if (this.Get_Own_Handle() != 0)
+				return TVLFireLayer.GetFireColor(this.Get_Own_Handle());
+
+			return FireColor.Blue;
+		}
 		set
 		{
 			// Without a handle and with no storage yet, storage is created so the value survives
 			// until the native layer is opened.
-			if((this.Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
+			if((this.Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 			{
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			}
@@ -183,7 +193,7 @@ public class FireLayer : DrawFilterLayer
 			// instead of the native one.
 			if (__VCL_TMP_Storage__ != null)
 				return __VCL_TMP_Storage__.Flammability.Get();
-			if(this.Get_Own_Handle() != IntPtr.Zero)
+			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetFlammability(this.Get_Own_Handle());
 			// With neither storage nor handle this returns the same value as the DefaultValue
 			// attribute, so the designer treats it as unchanged and leaves it out of
@@ -192,7 +202,7 @@ public class FireLayer : DrawFilterLayer
 		}
 		set
 		{
-			if((this.Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
+			if((this.Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 			{
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			}
@@ -218,13 +228,13 @@ public class FireLayer : DrawFilterLayer
 		{
 			if (__VCL_TMP_Storage__ != null)
 				return __VCL_TMP_Storage__.IncreaseStep.Get();
-			if(this.Get_Own_Handle() != IntPtr.Zero)
+			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetIncreaseStep(this.Get_Own_Handle());
 			return 0x1;
 		}
 		set
 		{
-			if((this.Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
+			if((this.Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 			{
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			}
@@ -250,13 +260,13 @@ public class FireLayer : DrawFilterLayer
 		{
 			if (__VCL_TMP_Storage__ != null)
 				return __VCL_TMP_Storage__.Smoothness.Get();
-			if(this.Get_Own_Handle() != IntPtr.Zero)
+			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetSmoothness(this.Get_Own_Handle());
 			return 0x2;
 		}
 		set
 		{
-			if((this.Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
+			if((this.Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 			{
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			}
@@ -282,13 +292,13 @@ public class FireLayer : DrawFilterLayer
 		{
 			if (__VCL_TMP_Storage__ != null)
 				return __VCL_TMP_Storage__.Decay.Get();
-			if(this.Get_Own_Handle() != IntPtr.Zero)
+			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetDecay(this.Get_Own_Handle());
 			return 0x5;
 		}
 		set
 		{
-			if((this.Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
+			if((this.Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 			{
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			}
@@ -314,13 +324,13 @@ public class FireLayer : DrawFilterLayer
 		{
 			if (__VCL_TMP_Storage__ != null)
 				return __VCL_TMP_Storage__.IgnitionPeriod.Get();
-			if(this.Get_Own_Handle() != IntPtr.Zero)
+			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetIgnitionPeriod(this.Get_Own_Handle());
 			return 0x5;
 		}
 		set
 		{
-			if((this.Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
+			if((this.Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 			{
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			}
@@ -346,14 +356,14 @@ public class FireLayer : DrawFilterLayer
 		{
 			if (__VCL_TMP_Storage__ != null)
 				return __VCL_TMP_Storage__.ReignitionPeriod.Get();
-			if(this.Get_Own_Handle() != IntPtr.Zero)
+			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetReignitionPeriod(this.Get_Own_Handle());
 			// 0x14 equals 20, matching the DefaultValue attribute.
 			return 0x14;
 		}
 		set
 		{
-			if((this.Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
+			if((this.Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 			{
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			}
@@ -379,13 +389,13 @@ public class FireLayer : DrawFilterLayer
 		{
 			if (__VCL_TMP_Storage__ != null)
 				return __VCL_TMP_Storage__.Distribution.Get();
-			if(this.Get_Own_Handle() != IntPtr.Zero)
+			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetDistribution(this.Get_Own_Handle());
 			return 0x1;
 		}
 		set
 		{
-			if((this.Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
+			if((this.Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 			{
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			}
@@ -411,14 +421,14 @@ public class FireLayer : DrawFilterLayer
 		{
 			if (__VCL_TMP_Storage__ != null)
 				return __VCL_TMP_Storage__.MinFire.Get();
-			if(this.Get_Own_Handle() != IntPtr.Zero)
+			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetMinFire(this.Get_Own_Handle());
 			// 0x32 equals 50, matching the DefaultValue attribute.
 			return 0x32;
 		}
 		set
 		{
-			if((this.Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
+			if((this.Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 			{
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			}
@@ -444,13 +454,13 @@ public class FireLayer : DrawFilterLayer
 		{
 			if (__VCL_TMP_Storage__ != null)
 				return __VCL_TMP_Storage__.LeftOffset.Get();
-			if(this.Get_Own_Handle() != IntPtr.Zero)
+			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetLeftOffset(this.Get_Own_Handle());
 			return 0;
 		}
 		set
 		{
-			if((this.Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
+			if((this.Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 			{
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			}
@@ -476,13 +486,13 @@ public class FireLayer : DrawFilterLayer
 		{
 			if (__VCL_TMP_Storage__ != null)
 				return __VCL_TMP_Storage__.RightOffset.Get();
-			if(this.Get_Own_Handle() != IntPtr.Zero)
+			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetRightOffset(this.Get_Own_Handle());
 			return 0;
 		}
 		set
 		{
-			if((this.Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
+			if((this.Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 			{
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			}
@@ -508,13 +518,13 @@ public class FireLayer : DrawFilterLayer
 		{
 			if (__VCL_TMP_Storage__ != null)
 				return __VCL_TMP_Storage__.Iterations.Get();
-			if(this.Get_Own_Handle() != IntPtr.Zero)
+			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetIterations(this.Get_Own_Handle());
 			return 0x1;
 		}
 		set
 		{
-			if((this.Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
+			if((this.Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 			{
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			}
@@ -540,13 +550,13 @@ public class FireLayer : DrawFilterLayer
 		{
 			if (__VCL_TMP_Storage__ != null)
 				return __VCL_TMP_Storage__.Transparency.Get();
-			if(this.Get_Own_Handle() != IntPtr.Zero)
+			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetTransparency(this.Get_Own_Handle());
 			return 0;
 		}
 		set
 		{
-			if((this.Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
+			if((this.Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 			{
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			}
@@ -572,14 +582,14 @@ public class FireLayer : DrawFilterLayer
 		{
 			if (__VCL_TMP_Storage__ != null)
 				return __VCL_TMP_Storage__.CornerSmooth.Get();
-			if(this.Get_Own_Handle() != IntPtr.Zero)
+			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetCornerSmooth(this.Get_Own_Handle());
 			// 0x14 equals 20, matching the DefaultValue attribute.
 			return 0x14;
 		}
 		set
 		{
-			if((this.Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
+			if((this.Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 			{
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			}
@@ -605,7 +615,7 @@ public class FireLayer : DrawFilterLayer
 		{
 			if (__VCL_TMP_Storage__ != null)
 				return __VCL_TMP_Storage__.Wind.Get();
-			if(this.Get_Own_Handle() != IntPtr.Zero)
+			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetWind(this.Get_Own_Handle());
 			// Negative and positive values are both allowed, since the property is signed; zero is
 			// the default.
@@ -613,7 +623,7 @@ public class FireLayer : DrawFilterLayer
 		}
 		set
 		{
-			if((this.Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
+			if((this.Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 			{
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			}
@@ -639,14 +649,14 @@ public class FireLayer : DrawFilterLayer
 		{
 			if (__VCL_TMP_Storage__ != null)
 				return __VCL_TMP_Storage__.HeatLimit.Get();
-			if(this.Get_Own_Handle() != IntPtr.Zero)
+			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetHeatLimit(this.Get_Own_Handle());
 			// 0xff equals 255, matching the DefaultValue attribute.
 			return 0xff;
 		}
 		set
 		{
-			if((this.Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
+			if((this.Get_Own_Handle() == 0) && (__VCL_TMP_Storage__ == null))
 			{
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			}
@@ -727,12 +737,12 @@ public class FireLayer : DrawFilterLayer
 			base.OpenVcl("TVLFireLayer", FormInitSection, !((!m_FromDesignMode) && (m_InUpdate != 0)));
 		}
 		// Any previous smoothing object is detached before a fresh one is bound to the handle, or
-		// to a zero pointer if no handle exists yet.
+		// to a zero handle if no handle exists yet.
 		this.Remove_VCL_Child(__m_VCL_Smooth);
-		if (this.Get_Own_Handle() != IntPtr.Zero)
+		if (this.Get_Own_Handle() != 0)
 			__m_VCL_Smooth		= new Ixvotix.VideoLab.FireSmooth(this, TVLFireLayer.GetSmooth(this.Get_Own_Handle()));
 		else
-			__m_VCL_Smooth		= new Ixvotix.VideoLab.FireSmooth(this, IntPtr.Zero);
+			__m_VCL_Smooth		= new Ixvotix.VideoLab.FireSmooth(this, 0);
 		// The base class is told the layer is already opened, so it does not open a second native
 		// instance.
 		base._VCL_InitializeDefaults(FormInitSection, true);

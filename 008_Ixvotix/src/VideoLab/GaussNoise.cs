@@ -4,7 +4,6 @@ using System.Drawing;
 using Vcl;
 using Vcl.Native;
 using static Vcl.Native.Access;
-using VideoLab;
 using Ixvotix.VideoLab.Native;
 using OpenWire;
 namespace Ixvotix.VideoLab

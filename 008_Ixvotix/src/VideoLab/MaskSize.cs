@@ -116,6 +116,46 @@ namespace Ixvotix.VideoLab
 			base.VCL_DestroyIntStorge();
 		}
 
+		public MaskSize( int handle ) : base( handle )
+		{
+		}
+
+		public MaskSize( Vcl.IVclContainer container, int handle, MaskSize other ) : base( container, handle, other )
+		{
+			if( container.Get_Has_Storage() )
+				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
+
+			// Only the values the other object holds are copied: the assigned ones of its storage,
+			// or all of them from its native object.
+			if( other != null )
+			{
+				if( other.__VCL_TMP_Storage__ != null )
+				{
+					if( other.__VCL_TMP_Storage__.Width.IsAssigned() )
+						Width = other.__VCL_TMP_Storage__.Width.Get();
+					if( other.__VCL_TMP_Storage__.Height.IsAssigned() )
+						Height = other.__VCL_TMP_Storage__.Height.Get();
+				}
+				else if( other.Get_Own_Handle() != 0 )
+				{
+					Width = other.Width;
+					Height = other.Height;
+				}
+			}
+		}
+
+		public MaskSize( Vcl.IVclContainer container, int handle ) : base( container, handle )
+		{
+			if( container.Get_Has_Storage() )
+				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
+		}
+
+		public MaskSize( Vcl.IVclContainer container ) : base( container )
+		{
+			if( container.Get_Has_Storage() )
+				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
+		}
+
 		public MaskSize( Vcl.IVclContainer container, string property_name, MaskSize other ) : base( container, property_name, other )
 		{
 			if( container.Get_Has_Storage() )

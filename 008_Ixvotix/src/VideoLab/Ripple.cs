@@ -105,6 +105,14 @@ public partial class Ripple : Ixvotix.VideoLab.CommonROIGenFilter
 	[System.ComponentModel.Description(@"Specifies the remapping interpolation type.")]
 	public Ixvotix.VideoLab.InterpolationType InterpolationType
 	{
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.InterpolationType.Get();
+			if( Get_Own_Handle() != 0 )
+				return ( Ixvotix.VideoLab.InterpolationType )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "InterpolationType" );
+			return Ixvotix.VideoLab.InterpolationType.Bicubic;
+		}
 		// With no native handle, the first write creates storage, so values set early are kept
 		// rather than lost. Once storage exists, writes go there even if a handle is present,
 		// until it is replayed.

@@ -70,6 +70,14 @@ public partial class RotateOffset : Ixvotix.SignalLab.Offset
 	[System.ComponentModel.Browsable(true)]
 	public Ixvotix.SignalLab.CoordinateMode Mode
 	{
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.Mode.Get();
+			if( Get_Own_Handle() != 0 )
+				return ( Ixvotix.SignalLab.CoordinateMode )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Mode" );
+			return Ixvotix.SignalLab.CoordinateMode.ReflectSigned;
+		}
 		// Like the Ripple setters: a missing handle causes storage to be created, and while
 		// storage exists, writes go there.
 		set 

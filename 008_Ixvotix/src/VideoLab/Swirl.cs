@@ -2,13 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using Vcl;
-using Vcl.Types;
-using Vcl.SyncObjs;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
 using System.Windows.Forms.Design;
-using Ixvotix.PlatformTypes;
-using Ixvotix.ComplexTypes;
 using Ixvotix.VideoLab.Native;
 using Ixvotix.VideoLab;
 namespace Ixvotix.VideoLab
@@ -50,7 +46,7 @@ namespace Ixvotix.VideoLab
       if( __VCL_TMP_Storage__ == null ) 
       {
         __T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
-        if( Get_Own_Handle() != System.IntPtr.Zero )
+        if( Get_Own_Handle() != 0 )
         {
           storage.Coefficient.Set( Coefficient );
           storage.NumReversals.Set( NumReversals );
@@ -64,7 +60,7 @@ namespace Ixvotix.VideoLab
     {
       // Values are replayed only once a native handle exists. Until then the storage stays, so no
       // value is lost.
-      if( ( Get_Own_Handle() != System.IntPtr.Zero ) &&
+      if( ( Get_Own_Handle() != 0 ) &&
           ( __VCL_TMP_Storage__ != null ) ) 
       {
         __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
@@ -93,7 +89,7 @@ namespace Ixvotix.VideoLab
         // has been applied.
         if( __VCL_TMP_Storage__ != null )
            return __VCL_TMP_Storage__.Coefficient.Get();
-        if( Get_Own_Handle() != System.IntPtr.Zero ) 
+        if( Get_Own_Handle() != 0 ) 
           return Vcl.Native.Access.VCL_GetDoubleProperty( Get_VCL_Handle(), "Coefficient" );
         // With neither storage nor a handle, a read returns 0 and does not create storage.
         return (double)0;
@@ -102,7 +98,7 @@ namespace Ixvotix.VideoLab
       {
         // A write before the handle exists creates the storage on demand, so the value survives
         // until VCL_PopulateFromStorage applies it.
-        if( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+        if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
           __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
         if( __VCL_TMP_Storage__ != null ) 
           __VCL_TMP_Storage__.Coefficient.Set( value );
@@ -122,13 +118,13 @@ namespace Ixvotix.VideoLab
       {
         if( __VCL_TMP_Storage__ != null )
            return __VCL_TMP_Storage__.NumReversals.Get();
-        if( Get_Own_Handle() != System.IntPtr.Zero ) 
+        if( Get_Own_Handle() != 0 ) 
           return Vcl.Native.Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "NumReversals" );
         return (uint)0;
       }
       set 
       {
-        if( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+        if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
           __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
         if( __VCL_TMP_Storage__ != null ) 
           __VCL_TMP_Storage__.NumReversals.Set( value );

@@ -10,7 +10,6 @@ using Vcl;
 using Vcl.Native;
 using Ixvotix.VideoLab;
 using Ixvotix.VideoLab.Native;
-using Ixvotix.VideoLab.Utils;
 
 namespace Ixvotix.VideoLab
 {

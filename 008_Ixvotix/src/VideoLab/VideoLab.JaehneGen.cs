@@ -1,11 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using Vcl;
-using Vcl.Drawing;
-using Vcl.ExtCtrls;
-using Vcl.Graphics;
-using Vcl.StdCtrls;
-using Vcl.Vcl.Graphics;
 using Ixvotix.VideoLab.Native;
 using Ixvotix.Design.VideoLab;
 using System.Drawing.Design;

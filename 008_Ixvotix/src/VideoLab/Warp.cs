@@ -52,7 +52,7 @@ public class Warp :
 			var Storage = new __T_VCL_TMP_STORAGE__();
 			// Without a handle the getters would only return defaults, so the slots are left
 			// unassigned rather than filled with those defaults.
-			if( Get_Own_Handle() != IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 			{
 				Storage.SmoothEdge.Set( SmoothEdge );
 				Storage.InverseTransform.Set( InverseTransform );
@@ -71,7 +71,7 @@ public class Warp :
 	/// </summary>
 	public override void VCL_PopulateFromStorage()
 	{
-		if( ( Get_Own_Handle() != IntPtr.Zero )  && ( __VCL_TMP_Storage__ != null ))
+		if( ( Get_Own_Handle() != 0 )  && ( __VCL_TMP_Storage__ != null ))
 		{
 			var Storage = __VCL_TMP_Storage__;
 			__VCL_TMP_Storage__ = null;
@@ -167,7 +167,7 @@ public class Warp :
 			if( __VCL_TMP_Storage__ != null )
 				return __VCL_TMP_Storage__.SmoothEdge.Get();
 
-			if( Get_Own_Handle() != IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 				return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "SmoothEdge" ) != 0 ? true : false;
 
 			// Matches the DefaultValue(true) above; change both together.
@@ -178,7 +178,7 @@ public class Warp :
 		{
 			// Setting a property before the native object exists creates the storage, so the value
 			// is kept rather than lost.
-			if( ( Get_Own_Handle() == IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ))
+			if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ))
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 			if( __VCL_TMP_Storage__ != null )
@@ -203,7 +203,7 @@ public class Warp :
 			if( __VCL_TMP_Storage__ != null )
 				return __VCL_TMP_Storage__.InverseTransform.Get();
 
-			if( Get_Own_Handle() != IntPtr.Zero )
+			if( Get_Own_Handle() != 0 )
 				return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "InverseTransform" ) != 0 ? true : false;
 
 			// Matches the DefaultValue(false) above.
@@ -212,7 +212,7 @@ public class Warp :
 
 		set
 		{
-			if( ( Get_Own_Handle() == IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ))
+			if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ))
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 			if( __VCL_TMP_Storage__ != null )
@@ -229,12 +229,24 @@ public class Warp :
 	[Browsable(true)]
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 	[Editor(typeof(Ixvotix.Design.VideoLab.LocalPropertyEditor), typeof(UITypeEditor))]
-	[DefaultValue( Ixvotix.VideoLab.WarpType.wtBilinear )]
+	[DefaultValue( Ixvotix.VideoLab.WarpType.Bilinear )]
 	public Ixvotix.VideoLab.WarpType WarpType
 	{
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.WarpType.Get();
+
+			if( Get_Own_Handle() != 0 )
+				return (Ixvotix.VideoLab.WarpType)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "WarpType" );
+
+			// Matches the DefaultValue(Bilinear) above.
+			return Ixvotix.VideoLab.WarpType.Bilinear;
+		}
+
 		set
 		{
-			if( ( Get_Own_Handle() == IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ))
+			if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ))
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 			if( __VCL_TMP_Storage__ != null )

@@ -31,6 +31,9 @@ namespace Vcl.Native
 					return new PlayerObject();
 				case "TVLVideoBuffer":
 					return new BufferObject();
+				case "TVLSwitch":
+				case "TVLQueuedSwitch":
+					return new SwitchObject();
 				default:
 					return new NativeObject();
 			}

@@ -64,7 +64,7 @@ public partial  class Mirror : CommonFilter
 	[System.ComponentModel.Description("Mirror type - mtHorizontal, mtVertical or mtBoth.")]
 	[System.ComponentModel.Editor(typeof(Ixvotix.Design.VideoLab.LocalPropertyEditor),typeof(System.Drawing.Design.UITypeEditor))]
 	[System.ComponentModel.Browsable(true)]
-	[System.ComponentModel.DefaultValue(MirrorType.mtHorizontal)]
+	[System.ComponentModel.DefaultValue(MirrorType.Horizontal)]
 	public MirrorType MirrorType
 	{
 		set
@@ -80,6 +80,15 @@ public partial  class Mirror : CommonFilter
 				__VCL_TMP_Storage__.MirrorType.Set( value );
 			else
 				Vcl.Native.Access.VCL_SetIntegerProperty( this.Get_VCL_Handle(), "MirrorType", (int)value );
+		}
+		get
+		{
+			if( __VCL_TMP_Storage__ != null )
+				return __VCL_TMP_Storage__.MirrorType.Get();
+			else if( Get_Own_Handle() != 0 )
+				return (MirrorType)Vcl.Native.Access.VCL_GetIntegerProperty( this.Get_VCL_Handle(), "MirrorType" );
+			else
+				return MirrorType.Horizontal;
 		}
 	}
 	

@@ -519,6 +519,16 @@ namespace Ixvotix.VideoLab.Native
             return (FFOptimizedFor)Module1.zt(Instance);
         }
 
+        static public string GetAbout( int Instance )
+        {
+            return Vcl.Native.Access.VCL_GetStringProperty( Instance, "About" );
+        }
+
+        static public string GetDescription( int Instance )
+        {
+            return Vcl.Native.Access.VCL_GetStringProperty( Instance, "Description" );
+        }
+
 		public TVLFreeFrame()
 		{
 		}
@@ -707,6 +717,16 @@ namespace Ixvotix.VideoLab.Native.VLQueuedSwitch
         }
 
         /// <summary>
+        /// Hooks the named event of the native object to this handler: the engine then calls
+        /// Delegate. A zero handle has nothing to hook yet.
+        /// </summary>
+        public void AddReffInt( int aHandle, string aEventName )
+        {
+            if( aHandle != 0 )
+                Vcl.Native.Access.VCL_SetMethodProperty( aHandle, aEventName, this );
+        }
+
+        /// <summary>
         /// Unhooks the named event from the native object and frees the dispatcher. A zero handle
         /// skips the property reset but still frees the dispatcher.
         /// </summary>
@@ -804,6 +824,16 @@ namespace Ixvotix.VideoLab.Native
         static public void _LoagVCLLibrary_()
         {
             Module1.VCL_LoadLibrary();
+        }
+
+        static public int GetActiveChannelIndex( int Instance )
+        {
+            return Vcl.Native.Access.VCL_GetIntegerProperty( Instance, "ActiveChannelIndex" );
+        }
+
+        static public void SetActiveChannelIndex( int Instance, int Value )
+        {
+            Vcl.Native.Access.VCL_SetIntegerProperty( Instance, "ActiveChannelIndex", Value );
         }
 
 		public TVLQueuedSwitch()
@@ -1107,6 +1137,7 @@ namespace Ixvotix.VideoLab
     /// </summary>
     public enum CombineOperation : int
     {
+        Over = 9,
         Copy = 8,
         Add = 0,
         Divide = 3,

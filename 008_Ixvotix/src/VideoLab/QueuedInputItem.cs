@@ -112,7 +112,7 @@ namespace Ixvotix.VideoLab
                 if( __VCL_TMP_Storage__ != null )
                     return __VCL_TMP_Storage__.Active.Get();
 
-                if( Get_Own_Handle() != System.IntPtr.Zero )
+                if( Get_Own_Handle() != 0 )
                     return Ixvotix.VideoLab.Native.TVLQueuedInputItem.GetActive( Get_Own_Handle() );
 
                 // The fallback matches DefaultValue(false), so the designer does not serialize an
@@ -123,7 +123,7 @@ namespace Ixvotix.VideoLab
             {
                 // Storage is created lazily on the first write made before a handle exists. Reads
                 // before that return the defaults below.
-                if( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+                if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
                     __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
                 if( __VCL_TMP_Storage__ != null )
@@ -146,7 +146,7 @@ namespace Ixvotix.VideoLab
                 if( __VCL_TMP_Storage__ != null )
                     return __VCL_TMP_Storage__.ThresholdMax.Get();
 
-                if( Get_Own_Handle() != System.IntPtr.Zero )
+                if( Get_Own_Handle() != 0 )
                     return (int)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ThresholdMax" );
 
                 // Kept equal to DefaultValue(100) so designer serialization stays consistent.
@@ -154,7 +154,7 @@ namespace Ixvotix.VideoLab
             }
             set
             {
-                if( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+                if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
                     __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
                 if( __VCL_TMP_Storage__ != null )
@@ -177,7 +177,7 @@ namespace Ixvotix.VideoLab
                 if( __VCL_TMP_Storage__ != null )
                     return __VCL_TMP_Storage__.ThresholdMin.Get();
 
-                if( Get_Own_Handle() != System.IntPtr.Zero )
+                if( Get_Own_Handle() != 0 )
                     return (int)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ThresholdMin" );
 
                 // Kept equal to DefaultValue(30). Nothing here enforces ThresholdMin below
@@ -186,7 +186,7 @@ namespace Ixvotix.VideoLab
             }
             set
             {
-                if( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+                if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
                     __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
                 if( __VCL_TMP_Storage__ != null )
@@ -245,7 +245,7 @@ namespace Ixvotix.VideoLab
                 // the empty storage instead of the native object.
                 var local__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
-                if( Get_Own_Handle() != System.IntPtr.Zero )
+                if( Get_Own_Handle() != 0 )
                 {
                     local__VCL_TMP_Storage__.Active.Set( Active );
                     local__VCL_TMP_Storage__.ThresholdMax.Set( ThresholdMax );
@@ -264,7 +264,7 @@ namespace Ixvotix.VideoLab
         /// </summary>
         public override void VCL_PopulateFromStorage()
         {
-            if( Get_Own_Handle() != System.IntPtr.Zero )
+            if( Get_Own_Handle() != 0 )
             {
                 if( __VCL_TMP_Storage__ != null )
                 {
@@ -375,7 +375,7 @@ namespace Ixvotix.VideoLab
 
                 // A source with neither storage nor handle has only default values, so there is
                 // nothing to copy.
-                if( ( other.Get_Has_Storage() == false ) && ( other.Get_Own_Handle() == System.IntPtr.Zero ) )
+                if( ( other.Get_Has_Storage() == false ) && ( other.Get_Own_Handle() == 0 ) )
                 {
                     VCL_CreateResult = true;
                     return;
@@ -453,7 +453,7 @@ namespace Ixvotix.VideoLab
                     return;
                 }
 
-                if( ( other.Get_Has_Storage() == false ) && ( other.Get_Own_Handle() == System.IntPtr.Zero ) )
+                if( ( other.Get_Has_Storage() == false ) && ( other.Get_Own_Handle() == 0 ) )
                 {
                     VCL_CreateResult = true;
                     return;

@@ -1,7 +1,6 @@
 using System;
 using System.Security;
 using OpenWire;
-using Ixvotix.Types;
 using System.Runtime.InteropServices;
 using OpenWire.Proxy;
 using Ixvotix.Design.VideoLab;
@@ -84,7 +83,7 @@ namespace Ixvotix.VideoLab
 			{
 				var Storage = new __T_VCL_TMP_STORAGE__();
 
-				if(Get_Own_Handle() != IntPtr.Zero)
+				if(Get_Own_Handle() != 0)
 				{
 
 					Storage.ActiveChannelIndex.Set(ActiveChannelIndex);
@@ -102,7 +101,7 @@ namespace Ixvotix.VideoLab
         /// </summary>
         public override void VCL_PopulateFromStorage()
 		{
-			if(Get_Own_Handle() != IntPtr.Zero)
+			if(Get_Own_Handle() != 0)
 			{
 				if(__VCL_TMP_Storage__ != null)
 				{
@@ -282,7 +281,7 @@ namespace Ixvotix.VideoLab
 			{
 				if( __VCL_TMP_Storage__ != null )
 					return __VCL_TMP_Storage__.ActiveChannelIndex.Get();
-				else if( Get_Own_Handle() != IntPtr.Zero )
+				else if( Get_Own_Handle() != 0 )
 					return Ixvotix.VideoLab.Native.TVLQueuedSwitch.GetActiveChannelIndex( Get_Own_Handle() ) ;
 
 				return 0 ;
@@ -292,7 +291,7 @@ namespace Ixvotix.VideoLab
 				// Without a native handle the value is queued in temp storage, created on first
 				// use, and applied once the handle appears. While storage exists, writes go there
 				// even if a handle is already present.
-				if( ( Get_Own_Handle() == IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 				if( __VCL_TMP_Storage__ != null )
@@ -318,7 +317,7 @@ namespace Ixvotix.VideoLab
 				// With no storage and no handle this reports false, matching the declared default.
 				if( __VCL_TMP_Storage__ != null )
 					return __VCL_TMP_Storage__.Paused.Get();
-				else if( Get_Own_Handle() != IntPtr.Zero )
+				else if( Get_Own_Handle() != 0 )
 					return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Paused" ) != 0 ;
 
 				return false ;
@@ -326,7 +325,7 @@ namespace Ixvotix.VideoLab
 			[param:MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				if( ( Get_Own_Handle() == IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+				if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 				if( __VCL_TMP_Storage__ != null )

@@ -2,13 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using Vcl;
-using Vcl.Types;
-using Vcl.SyncObjs;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
 using System.Windows.Forms.Design;
-using Ixvotix.PlatformTypes;
-using Ixvotix.ComplexTypes;
 using Ixvotix.VideoLab.Native;
 using Ixvotix.VideoLab;
 namespace Ixvotix.VideoLab
@@ -50,7 +46,7 @@ namespace Ixvotix.VideoLab
       if( __VCL_TMP_Storage__ == null ) 
       {
         __T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
-        if( Get_Own_Handle() != System.IntPtr.Zero )
+        if( Get_Own_Handle() != 0 )
         {
           storage.Enabled.Set( Enabled );
           storage.ResetOnEnable.Set( ResetOnEnable );
@@ -64,7 +60,7 @@ namespace Ixvotix.VideoLab
     {
       // Values are replayed only once a handle exists. Otherwise the storage is kept for a later
       // call.
-      if( ( Get_Own_Handle() != System.IntPtr.Zero ) &&
+      if( ( Get_Own_Handle() != 0 ) &&
           ( __VCL_TMP_Storage__ != null ) ) 
       {
         __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
@@ -152,7 +148,7 @@ namespace Ixvotix.VideoLab
         // any nonzero value reads as true.
         if( __VCL_TMP_Storage__ != null ) 
           return __VCL_TMP_Storage__.Enabled.Get();
-        if( Get_Own_Handle() != System.IntPtr.Zero )
+        if( Get_Own_Handle() != 0 )
           return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Enabled" ) != 0 ? true : false;
         // With neither storage nor a handle, a read returns true, matching DefaultValue(true), and
         // creates no storage.
@@ -161,7 +157,7 @@ namespace Ixvotix.VideoLab
       set 
       {
         // A write before the handle exists creates the storage on demand so the value is kept.
-        if( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+        if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
           __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
         if( __VCL_TMP_Storage__ != null )
           __VCL_TMP_Storage__.Enabled.Set( value );
@@ -182,14 +178,14 @@ namespace Ixvotix.VideoLab
            return __VCL_TMP_Storage__.ResetOnEnable.Get();
         // A nonzero native integer reads as true. Without storage or a handle the result is false,
         // matching DefaultValue(false).
-        if( Get_Own_Handle() != System.IntPtr.Zero ) 
+        if( Get_Own_Handle() != 0 ) 
           return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ResetOnEnable" ) != 0 ? true : false;
         return false;
       }
       set 
       {
         // A write before the handle exists is buffered in storage and replayed later.
-        if( ( Get_Own_Handle() == System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
+        if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
           __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
         if( __VCL_TMP_Storage__ != null ) 
           __VCL_TMP_Storage__.ResetOnEnable.Set( value );

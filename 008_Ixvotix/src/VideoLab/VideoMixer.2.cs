@@ -163,6 +163,17 @@ public double Coefficient
 [Browsable( true )] 
 public CombineOperation CombineOperation
 {
+  get
+  {
+    if( __VCL_TMP_Storage__ != null )
+      return __VCL_TMP_Storage__.CombineOperation.Get();
+
+    if( Get_Own_Handle() != 0 )
+      return (CombineOperation)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), (string)"CombineOperation" );
+
+    return CombineOperation.Over;
+  }
+
   set
   {
     if(( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ))
@@ -220,6 +231,17 @@ public bool Enabled
 [Browsable( true )] 
 public Ixvotix.SignalLab.MixerChannelWaitType WaitForDataBefore
 {
+  get
+  {
+    if( __VCL_TMP_Storage__ != null )
+      return __VCL_TMP_Storage__.WaitForDataBefore.Get();
+
+    if( Get_Own_Handle() != 0 )
+      return (Ixvotix.SignalLab.MixerChannelWaitType)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), (string)"WaitForDataBefore" );
+
+    return Ixvotix.SignalLab.MixerChannelWaitType.Default;
+  }
+
   set
   {
     if(( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ))

@@ -4,13 +4,6 @@ using System;
 using System.Drawing.Design;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
-using ComponentDesignerExt;
-using AudioLabBasicVCL;
-using VideoLab;
-using VideoLabVCL;
-using SignalLabBasicVCL;
-using VideoLabBasicVCL;
-using OpenWire.Design;
 
 //---------------------------------------------------------------------------
 namespace Ixvotix.VideoLab

@@ -21,7 +21,7 @@ namespace Ixvotix.VideoLab
 			public Vcl.VclTmpStorage<bool> Loop;
 			public Vcl.VclTmpStorage<uint> InitialFrame;
 			public Vcl.VclTmpStorage<uint> AudioBuffersAhead;
-			public Vcl.VclTmpStorage<int> PumpPriority;
+			public Vcl.VclTmpStorage<System.Threading.ThreadPriority> PumpPriority;
 		}
 
 		private __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__;
@@ -225,7 +225,7 @@ namespace Ixvotix.VideoLab
 		[Browsable(true)]
 		[Description("The priority of the playing thread.")]
 		[Editor(typeof(Ixvotix.Design.VideoLab.LocalPropertyEditor), typeof(UITypeEditor))]
-		public int PumpPriority
+		public System.Threading.ThreadPriority PumpPriority
 		{
 			get
 			{
@@ -233,7 +233,7 @@ namespace Ixvotix.VideoLab
 					return __VCL_TMP_Storage__.PumpPriority.Get();
 
 				if( Get_Own_Handle() != 0 )
-					return (int)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "PumpPriority" );
+					return (System.Threading.ThreadPriority)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "PumpPriority" );
 
 				return 0;
 			}

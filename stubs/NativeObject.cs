@@ -33,6 +33,9 @@ namespace Vcl.Native
 					return new BufferObject();
 				case "TVLSnapshot":
 					return new SnapshotObject();
+				case "TVLSwitch":
+				case "TVLQueuedSwitch":
+					return new SwitchObject();
 				default:
 					return new NativeObject();
 			}

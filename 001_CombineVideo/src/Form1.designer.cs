@@ -284,7 +284,7 @@ namespace CombineVideo {
 			// combine2
 			// 
 			this.combine2.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.combine2.CombineOperation = Ixvotix.VideoLab.CombineOperation.coMultiply;
+			this.combine2.CombineOperation = Ixvotix.VideoLab.CombineOperation.Multiply;
 			combineFrameSize2.Height = ((uint)(180u));
 			combineFrameSize2.Width = ((uint)(240u));
 			this.combine2.FrameSize = combineFrameSize2;
@@ -320,7 +320,7 @@ namespace CombineVideo {
 			// combine3
 			// 
 			this.combine3.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.combine3.CombineOperation = Ixvotix.VideoLab.CombineOperation.coSubtract;
+			this.combine3.CombineOperation = Ixvotix.VideoLab.CombineOperation.Subtract;
 			combineFrameSize3.Height = ((uint)(180u));
 			combineFrameSize3.Width = ((uint)(240u));
 			this.combine3.FrameSize = combineFrameSize3;
@@ -335,7 +335,7 @@ namespace CombineVideo {
 			// combine4
 			// 
 			this.combine4.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.combine4.CombineOperation = Ixvotix.VideoLab.CombineOperation.coXor;
+			this.combine4.CombineOperation = Ixvotix.VideoLab.CombineOperation.Xor;
 			combineFrameSize4.Height = ((uint)(180u));
 			combineFrameSize4.Width = ((uint)(240u));
 			this.combine4.FrameSize = combineFrameSize4;
@@ -435,7 +435,7 @@ namespace CombineVideo {
 			// combine5
 			// 
 			this.combine5.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.combine5.CombineOperation = Ixvotix.VideoLab.CombineOperation.coOr;
+			this.combine5.CombineOperation = Ixvotix.VideoLab.CombineOperation.Or;
 			combineFrameSize5.Height = ((uint)(180u));
 			combineFrameSize5.Width = ((uint)(240u));
 			this.combine5.FrameSize = combineFrameSize5;
@@ -450,7 +450,7 @@ namespace CombineVideo {
 			// combine6
 			// 
 			this.combine6.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.combine6.CombineOperation = Ixvotix.VideoLab.CombineOperation.coAnd;
+			this.combine6.CombineOperation = Ixvotix.VideoLab.CombineOperation.And;
 			combineFrameSize6.Height = ((uint)(180u));
 			combineFrameSize6.Width = ((uint)(240u));
 			this.combine6.FrameSize = combineFrameSize6;
@@ -465,7 +465,7 @@ namespace CombineVideo {
 			// combine7
 			// 
 			this.combine7.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
-			this.combine7.CombineOperation = Ixvotix.VideoLab.CombineOperation.coCopy;
+			this.combine7.CombineOperation = Ixvotix.VideoLab.CombineOperation.Copy;
 			combineFrameSize7.Height = ((uint)(180u));
 			combineFrameSize7.Width = ((uint)(240u));
 			this.combine7.FrameSize = combineFrameSize7;

@@ -206,7 +206,7 @@ namespace GeometricTransforms
           this.mirror1.EnablePin = sinkPin9;
           sinkPin10.ConnectionData = ((OpenWire.PinConnections)(resources.GetObject("sinkPin10.ConnectionData")));
           this.mirror1.InputPin = sinkPin10;
-          this.mirror1.MirrorType = Ixvotix.VideoLab.MirrorType.MirrorVertical;
+          this.mirror1.MirrorType = Ixvotix.VideoLab.MirrorType.Vertical;
           sourcePin4.ConnectionData = ((OpenWire.PinConnections)(resources.GetObject("sourcePin4.ConnectionData")));
           this.mirror1.OutputPin = sourcePin4;
           // 

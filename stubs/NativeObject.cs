@@ -28,6 +28,7 @@ namespace Vcl.Native
 			switch( aClassName )
 			{
 				case "TVLAVIPlayer":
+				case "TVLDSVideoPlayer":
 					return new PlayerObject();
 				case "TVLVideoBuffer":
 					return new BufferObject();

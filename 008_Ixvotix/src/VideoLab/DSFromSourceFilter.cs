@@ -194,6 +194,18 @@ public class DSFromSourceFilter : Ixvotix.AudioLab.DSBasicFilter
   [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
   public Vcl.PumpType PumpType
   {
+   get
+   {
+    Vcl.PumpType Result;
+    if( __VCL_TMP_Storage__ != null )
+     Result = __VCL_TMP_Storage__.PumpType.Get();
+    else
+     if( Get_Own_Handle() != 0 )
+      Result = (Vcl.PumpType)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "PumpType" );
+    else
+     Result = Vcl.PumpType.Pull;
+    return Result;
+   }
    set
    {
     // Same caching rule as Enabled: no handle means the value goes to storage.
@@ -246,6 +258,18 @@ public class DSFromSourceFilter : Ixvotix.AudioLab.DSBasicFilter
   [DefaultValue(Ixvotix.SignalLab.ClockSource.Internal)]
   public Ixvotix.SignalLab.ClockSource ClockSource
   {
+   get
+   {
+    Ixvotix.SignalLab.ClockSource Result;
+    if( __VCL_TMP_Storage__ != null )
+     Result = __VCL_TMP_Storage__.ClockSource.Get();
+    else
+     if( Get_Own_Handle() != 0 )
+      Result = (Ixvotix.SignalLab.ClockSource)Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "ClockSource" );
+    else
+     Result = Ixvotix.SignalLab.ClockSource.Internal;
+    return Result;
+   }
    set
    {
     // Same caching rule as Enabled.

@@ -4,13 +4,7 @@ using System.Collections.Generic;
 using System.Drawing.Design;
 using System.Drawing;
 using Microsoft.Win32;
-using Ixvotix.SysVCL.Design;
-using Ixvotix.PhysicalVCL.Design;
 using Vcl;
-using AudioLab;
-using SignalLab;
-using VideoLab;
-using Ixvotix.AudioLab.Design;
 using Ixvotix.Design.VideoLab;
 
 

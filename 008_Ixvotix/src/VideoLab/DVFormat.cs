@@ -72,6 +72,14 @@ public class DVFormat : Vcl.VclProperty
 	[ System.ComponentModel.Description("Format of the Digital Video (DV) Format to be used.")]
 	public DSDVFormat	Format
 {
+	get
+	{
+		if( __VCL_TMP_Storage__ != null )
+			return __VCL_TMP_Storage__.Format.Get();
+		if( Get_Own_Handle() != 0 )
+			return Native.TVLDVFormat.GetFormat( Get_Own_Handle() );
+		return (DSDVFormat)0;
+	}
 	set
 	{
 		// With no native object yet, the value is buffered so it is not lost before the handle is
@@ -94,6 +102,14 @@ public class DVFormat : Vcl.VclProperty
 	[ System.ComponentModel.Browsable( true ) ]
 	public DSDVEncoding	Encoding
 {
+	get
+	{
+		if( __VCL_TMP_Storage__ != null )
+			return __VCL_TMP_Storage__.Encoding.Get();
+		if( Get_Own_Handle() != 0 )
+			return Native.TVLDVFormat.GetEncoding( Get_Own_Handle() );
+		return (DSDVEncoding)0;
+	}
 	set
 	{
 		if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
@@ -112,6 +128,14 @@ public class DVFormat : Vcl.VclProperty
 	[ System.ComponentModel.Description("Resolution of the Digital Video (DV) Format to be used.")]
 	public DSDVOutResolution	Resolution
 {
+	get
+	{
+		if( __VCL_TMP_Storage__ != null )
+			return __VCL_TMP_Storage__.Resolution.Get();
+		if( Get_Own_Handle() != 0 )
+			return Native.TVLDVFormat.GetResolution( Get_Own_Handle() );
+		return (DSDVOutResolution)0;
+	}
 	set
 	{
 		if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )

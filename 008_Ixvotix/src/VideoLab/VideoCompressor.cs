@@ -3,10 +3,8 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Drawing;
 using OpenWire;
-using Ixvotix.Types;
 using Ixvotix.VideoLab.Native;
 using OpenWire.Proxy;
-using Ixvotix.Types.Proxy;
 using System.Drawing.Design;
 
 namespace Ixvotix.VideoLab

@@ -43,7 +43,7 @@ namespace Ixvotix.VideoLab
             	// With a live handle, the current native values are snapshotted so they survive
             	// the handle being recreated. Without one, the storage starts with nothing
             	// assigned.
-            	if( this.Get_Own_Handle() != (UIntPtr)0 )
+            	if( this.Get_Own_Handle() != 0 )
             	{
             		Storage.Enabled.Set( this.Enabled );
             		Storage.Width.Set( this.Width );
@@ -58,7 +58,7 @@ namespace Ixvotix.VideoLab
         {
             // Nothing is applied without a handle, because the setters would just store into
             // storage again.
-            if( ( this.Get_Own_Handle() != (UIntPtr)0 ) && ( __VCL_TMP_Storage__ != null ) )
+            if( ( this.Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
             {
             	VideoDecompressor.__T_VCL_TMP_STORAGE__ Storage = __VCL_TMP_Storage__;
             	// The field is cleared before the setters below run. While storage exists, every
@@ -145,7 +145,7 @@ namespace Ixvotix.VideoLab
         		if( __VCL_TMP_Storage__ != null )
         			return __VCL_TMP_Storage__.Enabled.Get();
         			
-        		if( Get_Own_Handle() != (UIntPtr)0 )
+        		if( Get_Own_Handle() != 0 )
         			return Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Enabled") != 0;
         			
         		// This fallback must match the DefaultValue attribute above, or the designer will
@@ -158,7 +158,7 @@ namespace Ixvotix.VideoLab
         	{
         		// A setter called before the handle exists creates the storage on demand, so the
         		// value is not lost.
-        		if( ( Get_Own_Handle() == (UIntPtr)0 ) && ( __VCL_TMP_Storage__ == null ) )
+        		if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
         			__VCL_TMP_Storage__ = new VideoDecompressor.__T_VCL_TMP_STORAGE__();
         			
         		if( __VCL_TMP_Storage__ != null )
@@ -183,7 +183,7 @@ namespace Ixvotix.VideoLab
         		if( __VCL_TMP_Storage__ != null )
         			return __VCL_TMP_Storage__.Width.Get();
         			
-        		if( Get_Own_Handle() != (UIntPtr)0 )
+        		if( Get_Own_Handle() != 0 )
         			return Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Width") ;
         			
         		// The same value as DefaultValue(240).
@@ -192,7 +192,7 @@ namespace Ixvotix.VideoLab
         	
         	set 
         	{
-        		if( ( Get_Own_Handle() == (UIntPtr)0 ) && ( __VCL_TMP_Storage__ == null ) )
+        		if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
         			__VCL_TMP_Storage__ = new VideoDecompressor.__T_VCL_TMP_STORAGE__();
         			
         		if( __VCL_TMP_Storage__ != null )
@@ -216,7 +216,7 @@ namespace Ixvotix.VideoLab
         		if( __VCL_TMP_Storage__ != null )
         			return __VCL_TMP_Storage__.Height.Get();
         			
-        		if( Get_Own_Handle() != (UIntPtr)0 )
+        		if( Get_Own_Handle() != 0 )
         			return Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Height") ;
         			
         		// The same value as DefaultValue(180).
@@ -225,7 +225,7 @@ namespace Ixvotix.VideoLab
         	
         	set 
         	{
-        		if( ( Get_Own_Handle() == (UIntPtr)0 ) && ( __VCL_TMP_Storage__ == null ) )
+        		if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
         			__VCL_TMP_Storage__ = new VideoDecompressor.__T_VCL_TMP_STORAGE__();
         			
         		if( __VCL_TMP_Storage__ != null )
@@ -244,11 +244,23 @@ namespace Ixvotix.VideoLab
         [se::DesignerSerializationVisibility(se::DesignerSerializationVisibility.Visible)]
         public VideoFormat VideoFormat
         {
+        	get
+        	{
+        		if( __VCL_TMP_Storage__ != null )
+        			return __VCL_TMP_Storage__.VideoFormat.Get();
+        			
+        		if( Get_Own_Handle() != 0 )
+        			return (VideoFormat)Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "VideoFormat") ;
+        			
+        		// The same value as DefaultValue(VideoFormat.RGB24).
+        		return VideoFormat.RGB24;
+        	}
+        	
         	set 
         	{
         		// Same deferral rule as the other properties. Values set before the handle exists
         		// are held in storage.
-        		if( ( Get_Own_Handle() == (UIntPtr)0 ) && ( __VCL_TMP_Storage__ == null ) )
+        		if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
         			__VCL_TMP_Storage__ = new VideoDecompressor.__T_VCL_TMP_STORAGE__();
         			
         		if( __VCL_TMP_Storage__ != null )

@@ -27,10 +27,13 @@ namespace Ixvotix.VideoLab
             if( __VCL_TMP_Storage__ == null )
             {
                 __T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
-                // The current Stretched value is captured only when a native instance exists to
-                // read from. Otherwise the new storage starts with nothing assigned.
+                // The current values are captured only when a native instance exists to read
+                // from. Otherwise the new storage starts with nothing assigned.
                 if( Get_Own_Handle() != 0 )
+                {
                     storage.Stretched.Set( Stretched );
+                    storage.TransparentColor.Set( TransparentColor );
+                }
                 __VCL_TMP_Storage__ = storage;
             }
             base.VCL_PopulateStorage(InvalidateHandle);
@@ -47,11 +50,13 @@ namespace Ixvotix.VideoLab
                 {
                     __T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
                     __VCL_TMP_Storage__ = null;
-                    // The storage field is cleared before Stretched is assigned below. Because the
-                    // field is already null, the Stretched setter writes to the native instance
-                    // instead of back into this storage.
+                    // The storage field is cleared before the values are assigned below. Because the
+                    // field is already null, the setters write to the native instance instead of
+                    // back into this storage.
                     if( storage.Stretched.IsAssigned() )
                         Stretched = storage.Stretched.Get();
+                    if( storage.TransparentColor.IsAssigned() )
+                        TransparentColor = storage.TransparentColor.Get();
                     if( storage is System.IDisposable )
                         ((System.IDisposable)storage).Dispose();
                 }
@@ -144,6 +149,37 @@ namespace Ixvotix.VideoLab
             }
         }
 
+        [System.ComponentModel.Description("The color of the mask that is left transparent.")]
+        [System.ComponentModel.Browsable( true )]
+        [System.ComponentModel.Editor(typeof(Ixvotix.Design.VideoLab.LocalPropertyEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
+        public System.Drawing.Color TransparentColor
+        {
+            get
+            {
+                System.Drawing.Color ret;
+                if( __VCL_TMP_Storage__ != null )
+                    ret= __VCL_TMP_Storage__.TransparentColor.Get();
+                else
+                    if( Get_Own_Handle() != 0 )
+                        ret= Vcl.Native.Access.GetFromColorVCL( Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "TransparentColor") );
+                    else ret= System.Drawing.Color.Black;
+
+                return ret;
+
+            }
+
+            set
+            {
+                if( ( Get_Own_Handle() == 0 ) && ( __VCL_TMP_Storage__ == null ) )
+                    __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
+                if( __VCL_TMP_Storage__ != null )
+                    __VCL_TMP_Storage__.TransparentColor.Set(value);
+                else
+                    Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "TransparentColor", Vcl.Native.Access.GetVCLColor( value ) );
+            }
+        }
+
         [System.ComponentModel.Browsable( false )]
         [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
         public override Vcl.VclBinaryData InternalData
@@ -165,7 +201,7 @@ namespace Ixvotix.VideoLab
 
         public override void VCL_DestroyIntStorge()
         {
-            // Any pending Stretched value is discarded here without being applied to the native
+            // Any pending value is discarded here without being applied to the native
             // instance.
             if( __VCL_TMP_Storage__ != null )
             {
@@ -374,6 +410,7 @@ namespace Ixvotix.VideoLab
         private class __T_VCL_TMP_STORAGE__
         {
             public Vcl.VclTmpStorage<bool> Stretched;
+            public Vcl.VclTmpStorage<System.Drawing.Color> TransparentColor;
         }
 
     }

@@ -170,6 +170,23 @@ namespace Vcl.Native
 		}
 
 		/// <summary>
+		/// Raises the named event of the object, as a host device does when something happens on
+		/// it: the callback registered for the event is called with the object's handle and the
+		/// arguments. False when no callback is registered.
+		/// </summary>
+		public static bool VCL_RaiseEvent( int aHandle, string aName, params object[] aArguments )
+		{
+			NativeObject Object = Engine.Find( aHandle );
+			if( Object == null )
+				return false;
+
+			object[] Arguments = new object[ aArguments.Length + 1 ];
+			Arguments[ 0 ] = aHandle;
+			aArguments.CopyTo( Arguments, 1 );
+			return Object.Raise( aName, Arguments );
+		}
+
+		/// <summary>
 		/// Sends on the last frame that reached the object; false when none has.
 		/// </summary>
 		public static bool VCL_TakeSnapshot( int aHandle )

@@ -228,6 +228,14 @@ namespace Vcl
 			m_Children.Remove( aChild );
 		}
 
+		/// <summary>
+		/// The form the wrappers call with a child cast to its container interface.
+		/// </summary>
+		public void Remove_VCL_Child( IVclContainer aChild )
+		{
+			Remove_VCL_Child( aChild as VclProperty );
+		}
+
 		protected override void Dispose( bool disposing )
 		{
 			if( !m_IsDisposed )

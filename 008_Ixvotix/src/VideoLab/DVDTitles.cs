@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using Vcl;
-using Vcl.Types;
 using System.Runtime.InteropServices.ComTypes;
 using Microsoft.Win32;
 using System.ComponentModel;

@@ -1,5 +1,4 @@
 using Vcl;
-using Vcl.Types;
 using System.Runtime.InteropServices.ComTypes;
 using Microsoft.Win32;
 using System.ComponentModel;

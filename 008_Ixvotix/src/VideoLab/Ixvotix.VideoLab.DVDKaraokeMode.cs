@@ -1,8 +1,5 @@
 namespace Ixvotix.VideoLab
 {
-	/// <summary>Declares the delegate type for notifications indicating when on the Navigator has begun playing or finished playing karaoke data.</summary>
-	[System.ComponentModel.Description("On the Navigator has either begun playing or finished playing karaoke data.")]
-	public delegate void DVDAvailableNotify( object sender, bool AAvailable );
 	/// <summary>
 	/// This class represents the DVD's Karaoke capabilities.
 	/// Use this property set to specify the desired mode for playing karaoke mixing channels.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.ComponentModel.Design;
@@ -7,13 +8,7 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using Vcl;
-using Ixvotix.VCLTypes;
-using Ixvotix.Types;
-using Ixvotix.Storage;
-using Ixvotix.BasicTypes;
-using Ixvotix.BasicTypesVCL;
 using Ixvotix.Design;
-using Ixvotix.ComponentModel;
 
 namespace Ixvotix.VideoLab
 {

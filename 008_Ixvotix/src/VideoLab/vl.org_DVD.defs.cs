@@ -685,6 +685,16 @@ public override void VCL_PopulateFromStorage()
 [System.ComponentModel.Description("Specifies the desired default language extension.")]
 public DVDAudioLangExtetnsion Extension
 {
+	get
+	{
+		if( __VCL_TMP_Storage__ != null )
+			return __VCL_TMP_Storage__.Extension.Get();
+		
+		if( Get_Own_Handle() != 0 )
+			return (DVDAudioLangExtetnsion)(Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Extension"));
+		
+		return DVDAudioLangExtetnsion.dvdUndefined;
+	}
 	set
 	{
 	    // With no native handle and no storage yet, storage is created on demand, so a value set

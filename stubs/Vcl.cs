@@ -137,8 +137,10 @@ namespace Vcl
 		}
 
 		/// <summary>
-		/// Opens the native object of the given class. In form initialisation it opens at EndInit;
-		/// otherwise at once, and with aComplete the stored settings and the pins follow at once.
+		/// Opens the native object of the given class. In form initialisation it opens at EndInit,
+		/// where the stored settings are replayed onto it and the pins register. Otherwise it opens
+		/// at once, while the wrapper is still being built and has stored nothing yet; with
+		/// aComplete it is then ready to run at once (a player starts playing).
 		/// </summary>
 		protected void OpenVcl( string aClassName, bool FormInitSection, bool aComplete )
 		{
@@ -154,14 +156,7 @@ namespace Vcl
 
 			m_Handle = Native.Access.VCL_CreateObject( aClassName, this, m_Root );
 			if( aComplete )
-				CompleteVcl();
-		}
-
-		void CompleteVcl()
-		{
-			VCL_PopulateFromStorage();
-			_VCL_RegisterPins();
-			Native.Access.VCL_Loaded( m_Handle );
+				Native.Access.VCL_Loaded( m_Handle );
 		}
 
 		public void BeginInit()
@@ -175,7 +170,9 @@ namespace Vcl
 
 			m_Pending = false;
 			m_Handle = Native.Access.VCL_CreateObject( m_ClassName, this, m_Root );
-			CompleteVcl();
+			VCL_PopulateFromStorage();
+			_VCL_RegisterPins();
+			Native.Access.VCL_Loaded( m_Handle );
 		}
 
 		public virtual void MakeVCLInstance( bool FromAddRange )

@@ -316,6 +316,7 @@ namespace Vcl.Native
 		static readonly Dictionary<int, NativeObject> Objects = new Dictionary<int, NativeObject>();
 		static readonly Dictionary<object, NativeObject> Owners = new Dictionary<object, NativeObject>();
 		static readonly Dictionary<string, List<KeyValuePair<NativeObject, string>>> LinkCache = new Dictionary<string, List<KeyValuePair<NativeObject, string>>>();
+		static Dictionary<object, object> FoundRoots;
 		static int LastHandle;
 		static int ObjectsVersion;
 		static int CacheVersion = -1;
@@ -333,6 +334,10 @@ namespace Vcl.Native
 				Objects[ Object.Handle ] = Object;
 				if( aOwner != null )
 					Owners[ aOwner ] = Object;
+
+				// A control placed on a form later gives the form it is on (see RootOf).
+				if( aRoot == null && aOwner is System.Windows.Forms.Control )
+					( (System.Windows.Forms.Control)aOwner ).ParentChanged += delegate { lock( Sync ) ++ObjectsVersion; };
 
 				++ObjectsVersion;
 				return Object;
@@ -387,6 +392,7 @@ namespace Vcl.Native
 				if( Version != CacheVersion )
 				{
 					LinkCache.Clear();
+					FoundRoots = null;
 					CacheVersion = Version;
 				}
 
@@ -410,7 +416,7 @@ namespace Vcl.Native
 
 				foreach( KeyValuePair<string, string> Connection in Pin.Connections() )
 				{
-					KeyValuePair<NativeObject, string> Other = Resolve( PinObject.Root, Connection.Value );
+					KeyValuePair<NativeObject, string> Other = Resolve( RootOf( PinObject ), Connection.Value );
 					if( Other.Key == null )
 						continue;
 
@@ -427,6 +433,41 @@ namespace Vcl.Native
 			}
 
 			return Result;
+		}
+
+		/// <summary>
+		/// The root the object was made with. One made without (with a container) takes the form
+		/// that holds it in a field: a root other objects were made with, or the form of a control.
+		/// </summary>
+		static object RootOf( NativeObject aObject )
+		{
+			if( aObject.Root != null || aObject.Owner == null )
+				return aObject.Root;
+
+			if( FoundRoots == null )
+			{
+				FoundRoots = new Dictionary<object, object>();
+				HashSet<object> Seen = new HashSet<object>();
+				foreach( NativeObject Other in Objects.Values )
+				{
+					System.Windows.Forms.Control Control = Other.Owner as System.Windows.Forms.Control;
+					object Root = Other.Root ?? ( Control == null ? null : Control.FindForm() );
+					if( Root == null || !Seen.Add( Root ) )
+						continue;
+
+					for( Type RootType = Root.GetType(); RootType != null; RootType = RootType.BaseType )
+						foreach( System.Reflection.FieldInfo Field in RootType.GetFields( System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly ) )
+						{
+							object Value = Field.GetValue( Root );
+							if( Value != null && !Field.FieldType.IsValueType && Owners.ContainsKey( Value ) && !FoundRoots.ContainsKey( Value ) )
+								FoundRoots[ Value ] = Root;
+						}
+				}
+			}
+
+			object Found;
+			FoundRoots.TryGetValue( aObject.Owner, out Found );
+			return Found;
 		}
 
 		/// <summary>

@@ -480,6 +480,21 @@ namespace Ixvotix.VideoLab
 			}
 		}
 
+		public AVIPlayer( IContainer container ) : base( container )
+		{
+			bool Done = false;
+			try
+			{
+				_VCL_InitializeDefaults( container != null );
+				Done = true;
+			}
+			finally
+			{
+				if( !Done )
+					base.Dispose( true );
+			}
+		}
+
 		public AVIPlayer()
 		{
 			bool Done = false;

@@ -12,6 +12,7 @@ namespace Ixvotix.VideoLab
 		{
 			public Vcl.VclTmpStorage<int> StartFrame;
 			public Vcl.VclTmpStorage<int> StopFrame;
+			public Vcl.VclTmpStorage<bool> Enabled;
 		}
 
 		private __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__;
@@ -30,6 +31,7 @@ namespace Ixvotix.VideoLab
 				{
 					Storage.StartFrame.Set( StartFrame );
 					Storage.StopFrame.Set( StopFrame );
+					Storage.Enabled.Set( Enabled );
 				}
 
 				__VCL_TMP_Storage__ = Storage;
@@ -49,6 +51,8 @@ namespace Ixvotix.VideoLab
 					StartFrame = Storage.StartFrame.Get();
 				if( Storage.StopFrame.IsAssigned() )
 					StopFrame = Storage.StopFrame.Get();
+				if( Storage.Enabled.IsAssigned() )
+					Enabled = Storage.Enabled.Get();
 			}
 
 			base.VCL_PopulateFromStorage();
@@ -110,6 +114,34 @@ namespace Ixvotix.VideoLab
 			}
 		}
 
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+		[Browsable(true)]
+		[Description("Plays only the segment's frames.")]
+		[Editor(typeof(Ixvotix.Design.VideoLab.LocalPropertyEditor), typeof(UITypeEditor))]
+		public bool Enabled
+		{
+			get
+			{
+				if( __VCL_TMP_Storage__ != null )
+					return __VCL_TMP_Storage__.Enabled.Get();
+
+				if( Get_Own_Handle() != 0 )
+					return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Enabled" ) != 0;
+
+				return default( bool );
+			}
+			set
+			{
+				if( Get_Own_Handle() == 0 && __VCL_TMP_Storage__ == null )
+					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
+
+				if( __VCL_TMP_Storage__ != null )
+					__VCL_TMP_Storage__.Enabled.Set( value );
+				else
+					Vcl.Native.Access.VCL_SetIntegerProperty( Get_VCL_Handle(), "Enabled", value ? 1 : 0 );
+			}
+		}
+
 		public override void VCL_DestroyIntStorge()
 		{
 			__VCL_TMP_Storage__ = null;
@@ -131,11 +163,14 @@ namespace Ixvotix.VideoLab
 						StartFrame = other.__VCL_TMP_Storage__.StartFrame.Get();
 					if( other.__VCL_TMP_Storage__.StopFrame.IsAssigned() )
 						StopFrame = other.__VCL_TMP_Storage__.StopFrame.Get();
+					if( other.__VCL_TMP_Storage__.Enabled.IsAssigned() )
+						Enabled = other.__VCL_TMP_Storage__.Enabled.Get();
 				}
 				else if( other.Get_Own_Handle() != 0 )
 				{
 					StartFrame = other.StartFrame;
 					StopFrame = other.StopFrame;
+					Enabled = other.Enabled;
 				}
 			}
 		}

@@ -34,8 +34,14 @@ namespace Ixvotix.VideoLab
 				Open();
 		}
 
-		public ImageDisplay() : this( null )
+		public ImageDisplay() : this( (IComponent)null )
 		{
+		}
+
+		public ImageDisplay( IContainer container ) : this( (IComponent)null )
+		{
+			if( container != null )
+				container.Add( this );
 		}
 
 		[Category( "OpenWire" )]

@@ -45,6 +45,7 @@ namespace TransparentColorsDemo
 			OpenWire.Proxy.SinkPin sinkPin2 = new OpenWire.Proxy.SinkPin();
 			OpenWire.Proxy.SinkPin sinkPin1 = new OpenWire.Proxy.SinkPin();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
+			this.components = new System.ComponentModel.Container();
 			this.label1 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
 			this.label3 = new System.Windows.Forms.Label();

@@ -12,10 +12,11 @@ namespace Ixvotix.Tests
 		[Fact]
 		public void FormEndsInitialisationWithTheMaskPictureTheColourRangesAndBothKeyingInputsLinked()
 		{
+			AVIPlayer Player1, Player2;
 			using( TransparentColorsDemo.Form1 Form = new TransparentColorsDemo.Form1() )
 			{
-				AVIPlayer Player1 = Field<AVIPlayer>( Form, "aviPlayer1" );
-				AVIPlayer Player2 = Field<AVIPlayer>( Form, "aviPlayer2" );
+				Player1 = Field<AVIPlayer>( Form, "aviPlayer1" );
+				Player2 = Field<AVIPlayer>( Form, "aviPlayer2" );
 				try
 				{
 					ApplyMask Mask = Field<ApplyMask>( Form, "applyMask1" );
@@ -39,6 +40,9 @@ namespace Ixvotix.Tests
 					Player2.Stop();
 				}
 			}
+
+			// Disposing the form disposes the components it made, and with them their native objects.
+			Assert.Equal( 0, Player1.Get_Own_Handle() );
 		}
 	}
 }

@@ -84,10 +84,14 @@ namespace VideoLab
 		{
 			try
 			{
-				// With a null source the children are never created, so the getters return null
-				// and the discard routine above would throw.
+				// With a null source the children are created with their default values.
 				if( other == null )
+				{
+					__m_VCL_RedTwist = new ColorChannelTwist( this, "RedTwist" );
+					__m_VCL_GreenTwist = new ColorChannelTwist( this, "GreenTwist" );
+					__m_VCL_BlueTwist = new ColorChannelTwist( this, "BlueTwist" );
 					return;
+				}
 
 				__m_VCL_RedTwist = new ColorChannelTwist( this, "RedTwist", other.RedTwist );
 				__m_VCL_GreenTwist = new ColorChannelTwist( this, "GreenTwist", other.GreenTwist );
@@ -123,7 +127,12 @@ namespace VideoLab
 			try
 			{
 				if( other == null )
+				{
+					__m_VCL_RedTwist = new ColorChannelTwist( this, "RedTwist" );
+					__m_VCL_GreenTwist = new ColorChannelTwist( this, "GreenTwist" );
+					__m_VCL_BlueTwist = new ColorChannelTwist( this, "BlueTwist" );
 					return;
+				}
 
 				__m_VCL_RedTwist = new ColorChannelTwist( this, "RedTwist", other.RedTwist );
 				__m_VCL_GreenTwist = new ColorChannelTwist( this, "GreenTwist", other.GreenTwist );

@@ -139,7 +139,7 @@ namespace Ixvotix.VideoLab {
             get
             {
                 bool ret;
-                if( __VCL_TMP_Storage__ != null ) {
+                if( ( __VCL_TMP_Storage__ != null ) && __VCL_TMP_Storage__.Enabled.IsAssigned() ) {
                     ret = __VCL_TMP_Storage__.Enabled.Get();
                 } else if( Get_Own_Handle() != 0 ) {
                     // The native side holds Enabled as an integer; any nonzero value reads as

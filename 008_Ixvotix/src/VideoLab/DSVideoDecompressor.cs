@@ -144,7 +144,7 @@ namespace Ixvotix.VideoLab {
                 // Lookup order is local store, then native handle, then 240. The 240 must match
                 // DefaultValue, or the designer serializes the wrong defaults.
                 if( __VCL_TMP_Storage__ != null ) {
-                    ret = __VCL_TMP_Storage__.Width.Get();
+                    ret = __VCL_TMP_Storage__.Width.IsAssigned() ? __VCL_TMP_Storage__.Width.Get() : 240;
                 } else if( Get_Own_Handle() != 0 ) {
                     ret = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Width" );
                 } else

@@ -451,7 +451,8 @@ public class DSVideoOutputDevice : Ixvotix.AudioLab.DSDevice
 	{		
 		// The child collection drops its internal storage before the base does, so the child is
 		// handled while its owner is still intact.
-		this.__m_VCL_AlternativeDevices.VCL_DestroyIntStorge();
+		if( this.__m_VCL_AlternativeDevices != null )
+			this.__m_VCL_AlternativeDevices.VCL_DestroyIntStorge();
 		base.VCL_DestroyIntStorge();
 	}
 
@@ -478,8 +479,7 @@ public class DSVideoOutputDevice : Ixvotix.AudioLab.DSDevice
 		try
 		{
 			// With no source device there is nothing to copy, so the collection stays null;
-			// VCL_DestroyIntStorge dereferences it without a check, while IntDispose tolerates
-			// null.
+			// VCL_DestroyIntStorge and IntDispose both tolerate null.
 			if( other == null )
 			{
 				DoneSuccess = true;

@@ -202,13 +202,17 @@ public class DVDAudio : DVDBasicItem
 	}
 
 	/// <summary>
-	/// A null source leaves all four children null, which later calls such as VCL_DestroyIntStorge
-	/// do not tolerate.
+	/// A null source builds default children, as the non-copying constructors do, so later calls
+	/// such as VCL_DestroyIntStorge find all four children present.
 	/// </summary>
 	private void CopySettings(DVDAudio other)
 	{
 		if (other == null)
+		{
+			CreateSettings();
+			CreateAudioStreamsFromHandle();
 			return;
+		}
 
 		__m_VCL_KaraokeMode = new DVDKaraokeModeSettings(this, "KaraokeMode", other.KaraokeMode);
 		__m_VCL_ParentalLevel = new DVDParentalLevel(this, "ParentalLevel", other.ParentalLevel);

@@ -52,6 +52,8 @@ public class DVDAudioStreams : DVDBasicList
 		{
 			__T_VCL_TMP_STORAGE__ oldStorage = __VCL_TMP_Storage__;
 			__VCL_TMP_Storage__ = null;
+			if (oldStorage.SelectedIndex.IsAssigned())
+				Native.TVLDVDAudioStreams.SetSelectedIndex(Get_Own_Handle(), oldStorage.SelectedIndex.Get());
 			IDisposable disposable = oldStorage as IDisposable;
 			if (disposable != null)
 				disposable.Dispose();

@@ -293,6 +293,8 @@ public class DVDButton : DVDBasicListItem
 		{
 		    var _tmp_val = __VCL_TMP_Storage__;
 			__VCL_TMP_Storage__ = null;
+			if( _tmp_val.Selected.IsAssigned() )
+				Selected = _tmp_val.Selected.Get();
 			{ System.IDisposable _tmp_disp_val = _tmp_val as System.IDisposable; if( _tmp_disp_val != null ) _tmp_disp_val.Dispose(); }
 		}
 

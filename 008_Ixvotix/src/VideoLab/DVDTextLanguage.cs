@@ -41,10 +41,13 @@ public class DVDTextLanguage : DVDBasicItem
 	    bool normalExit = false;
 	    try
 	    {
-	        // With a null source the method returns before __m_VCL_Strings is assigned, so Strings
-	        // stays null and later VCL_DestroyIntStorge would throw.
+	        // With a null source a list without initial contents is created before returning.
 	        if (other == null)
 	        {
+				if( Get_Own_Handle() != 0 )
+					__m_VCL_Strings = new DVDStrings(this, Native.TVLDVDTextLanguage.GetStrings(Get_Own_Handle()));
+				else
+					__m_VCL_Strings = new DVDStrings(this, 0);
 	            normalExit = true;
 	            return;
 	        }
@@ -92,6 +95,10 @@ public class DVDTextLanguage : DVDBasicItem
 	    {
 	        if (other == null)
 	        {
+				if( Get_Own_Handle() != 0 )
+					__m_VCL_Strings = new DVDStrings(this, Native.TVLDVDTextLanguage.GetStrings(Get_Own_Handle()));
+				else
+					__m_VCL_Strings = new DVDStrings(this, 0);
 	            normalExit = true;
 	            return;
 	        }
@@ -221,8 +228,7 @@ public class DVDTextLanguage : DVDBasicItem
 
 	public override void VCL_DestroyIntStorge()
 	{
-		  // Assumes __m_VCL_Strings is set; the copy constructors leave it null when the source is
-		  // null.
+		  // Assumes __m_VCL_Strings is set; every constructor assigns it.
 		  __m_VCL_Strings.VCL_DestroyIntStorge();
 
 		base.VCL_DestroyIntStorge();

@@ -164,10 +164,11 @@ namespace Ixvotix.VideoLab
 			try
 			{
 				__m_VCL_OnRateChangeDispatch = new Ixvotix.VideoLab.Native.VLDVDPlayer._DVDFloatChangeNotify_( this );
-				// With a null source, both children stay null and PreferredDisplayMode and Angle
-				// return null. The null-conditional disposes in DisposeIt allow for that.
+				// With a null source, both children are created with default values.
 				if( other == null )
 				{
+					__m_VCL_PreferredDisplayMode = new DVDPreferredDisplayModeSettings( this, "PreferredDisplayMode" );
+					__m_VCL_Angle = new DVDAngle( this, "Angle" );
 					Dummy = true;
 					return;
 				}
@@ -208,6 +209,8 @@ namespace Ixvotix.VideoLab
 				__m_VCL_OnRateChangeDispatch = new Ixvotix.VideoLab.Native.VLDVDPlayer._DVDFloatChangeNotify_( this );
 				if( other == null )
 				{
+					__m_VCL_PreferredDisplayMode = new DVDPreferredDisplayModeSettings( this, "PreferredDisplayMode" );
+					__m_VCL_Angle = new DVDAngle( this, "Angle" );
 					Dummy = true;
 					return;
 				}

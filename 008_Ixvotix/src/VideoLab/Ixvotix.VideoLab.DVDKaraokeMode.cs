@@ -203,7 +203,7 @@ namespace Ixvotix.VideoLab
 				{
 					if( other.__VCL_TMP_Storage__.Mode.IsAssigned() )
 					{
-						Mode.FromInt( other.__VCL_TMP_Storage__.Mode.Get() );
+						Mode = new VideoLab.DVDKaraokeMode( other.__VCL_TMP_Storage__.Mode.Get() );
 					}
 					return;
 				}
@@ -258,7 +258,7 @@ namespace Ixvotix.VideoLab
 				{
 					if( other.__VCL_TMP_Storage__.Mode.IsAssigned() )
 					{
-						Mode.FromInt( other.__VCL_TMP_Storage__.Mode.Get() );
+						Mode = new VideoLab.DVDKaraokeMode( other.__VCL_TMP_Storage__.Mode.Get() );
 					}
 					return;
 				}

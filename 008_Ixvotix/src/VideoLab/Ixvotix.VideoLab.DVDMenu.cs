@@ -148,15 +148,18 @@ namespace Ixvotix.VideoLab
 		
 		/// <summary>
 		/// Each child frees its own held settings before the base does; a child left null by a copy
-		/// constructor given a null source would throw here.
+		/// constructor given a null source is skipped.
 		/// </summary>
 		public override void VCL_DestroyIntStorge()
 		{
 			// Children are released before the base call, so they go while the parent's storage is
 			// still in place.
-			__m_VCL_Buttons.VCL_DestroyIntStorge();
-			__m_VCL_DefaultLanguage.VCL_DestroyIntStorge();
-			__m_VCL_Languages.VCL_DestroyIntStorge();
+			if( null != __m_VCL_Buttons )
+				__m_VCL_Buttons.VCL_DestroyIntStorge();
+			if( null != __m_VCL_DefaultLanguage )
+				__m_VCL_DefaultLanguage.VCL_DestroyIntStorge();
+			if( null != __m_VCL_Languages )
+				__m_VCL_Languages.VCL_DestroyIntStorge();
 			base.VCL_DestroyIntStorge();
 		}
 		

@@ -40,8 +40,8 @@ public class DVDText : DVDBasicItem
     DVDTextLanguages __m_VCL_Languages;
 	public override void VCL_DestroyIntStorge()
 	{
-		// Languages is dereferenced without a null check here, unlike in disposal.
-		__m_VCL_Languages.VCL_DestroyIntStorge();
+		// Languages may be null here, as in disposal.
+		__m_VCL_Languages?.VCL_DestroyIntStorge();
 		base.VCL_DestroyIntStorge();
 	}
 	
@@ -299,6 +299,8 @@ public class DVDButtons : DVDBasicList
 				// the native object's own state.
 				if( ATemp.EnableMouse.IsAssigned() )
 					EnableMouse = ATemp.EnableMouse.Get();
+				if( ATemp.SelectedIndex.IsAssigned() )
+					SelectedIndex = ATemp.SelectedIndex.Get();
 				(ATemp as IDisposable)?.Dispose();
 			}
 

@@ -24,6 +24,8 @@ namespace Ixvotix.VideoLab
             {
                 __T_VCL_TMP_STORAGE__ ss = new __T_VCL_TMP_STORAGE__();
                 int h = Get_Own_Handle();
+                if( h != 0 )
+                    ss.Count.Set( this.Count );
                 __VCL_TMP_Storage__ = ss;
             }
 
@@ -35,6 +37,8 @@ namespace Ixvotix.VideoLab
             {
                 __T_VCL_TMP_STORAGE__ st = __VCL_TMP_Storage__;
                 __VCL_TMP_Storage__ = null;
+                if( st.Count.IsAssigned() )
+                    Native.TVLLookupTable.SetCount( Get_Own_Handle(), st.Count.Get() );
                  
                 (st as System.IDisposable)?.Dispose();
             }

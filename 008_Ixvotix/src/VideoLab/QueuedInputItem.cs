@@ -345,10 +345,11 @@ namespace Ixvotix.VideoLab
                 __m_VCL_ThresholdMinReachedDispatch = new Ixvotix.VideoLab.Native.VLQueuedSwitch._EventHandler_(this);
                 __m_VCL_ThresholdMaxReachedDispatch = new Ixvotix.VideoLab.Native.VLQueuedSwitch._EventHandler_(this);
 
-                // With no source item, the constructor returns before creating Queuing, leaving
-                // that field null. cp tolerates this with ?.
+                // With no source item, Queuing is created with its defaults and the constructor
+                // returns. cp still tolerates a null Queuing with ?.
                 if( other == null )
                 {
+                    __m_VCL_Queuing = new Ixvotix.VideoLab.QueuedInputQueuing( this, "Queuing" );
                     VCL_CreateResult = true;
                     return;
                 }
@@ -431,6 +432,7 @@ namespace Ixvotix.VideoLab
 
                 if( other == null )
                 {
+                    __m_VCL_Queuing = new Ixvotix.VideoLab.QueuedInputQueuing( this, "Queuing" );
                     VCL_CreateResult = true;
                     return;
                 }

@@ -164,9 +164,9 @@ namespace Ixvotix.VideoLab
 			get
 			{
 				// Pending values take precedence over the native component; with neither a handle
-				// nor storage the result is true, matching DefaultValue(true).
+				// nor a stored value the result is true, matching DefaultValue(true).
 				bool vVCL_Field;
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() )
 				{
 					vVCL_Field = __VCL_TMP_Storage__.Enabled.Get();
 				}

@@ -240,8 +240,8 @@ public class Combine : CommonCombine
 	public System.Drawing.Bitmap ProcessBitmap(System.Drawing.Bitmap ABitmap1, System.Drawing.Bitmap ABitmap2)
 	{
 		System.Drawing.Bitmap retValue;
-		// The bitmaps are handed to the native object through this component's own handle.
-		retValue = Ixvotix.VideoLab.Native.TVLCombine.ProcessBitmap(Get_Own_Handle(), ABitmap1, ABitmap2);
+		// The bitmaps are handed to the native object through this component's native handle.
+		retValue = Ixvotix.VideoLab.Native.TVLCombine.ProcessBitmap(Get_VCL_Handle(), ABitmap1, ABitmap2);
 		return retValue;
 	}
 	public override void _VCL_RegisterPins()

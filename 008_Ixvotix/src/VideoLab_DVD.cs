@@ -159,7 +159,13 @@ public override void VCL_DestroyIntStorge()
 		try
 		{
 			if( other == null )
+			{
+				if( Get_Own_Handle() != 0 )
+					__m_VCL_Chapters	= new DVDChapters( this, Ixvotix.VideoLab.Native.TVLDVDTitle.GetVC_Chapters( Get_Own_Handle() ));
+				else
+					__m_VCL_Chapters	= new DVDChapters( this, 0 );
 				return;
+			}
 
 			// Chapters are copied from the source title's wrapper, whether or not this object has
 			// a handle yet.
@@ -206,7 +212,13 @@ public override void VCL_DestroyIntStorge()
 		try
 		{
 			if( other == null )
+			{
+				if( Get_Own_Handle() != 0 )
+					__m_VCL_Chapters	= new DVDChapters( this, Ixvotix.VideoLab.Native.TVLDVDTitle.GetVC_Chapters( Get_Own_Handle() ));
+				else
+					__m_VCL_Chapters	= new DVDChapters( this, 0 );
 				return;
+			}
 
 			if( Get_Own_Handle() != 0 )
 			{

@@ -782,6 +782,7 @@ namespace Ixvotix.VideoLab.Native.VLQueuedSwitch
                     Module1.xa(Dispatcher);
                     Module1.delete(Dispatcher);
                 }
+                _m_Dispatcher = null;
             }
         }
 

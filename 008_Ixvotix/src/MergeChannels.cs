@@ -119,15 +119,15 @@ public class MergeChannels : Vcl.VclProperty
 		}
 	}
 	/// <summary>
-	/// Each Offset is told to destroy its buffer before the base does so; all four fields must be
-	/// non-null here, as every constructor shown except the copy ones sets them.
+	/// Each Offset is told to destroy its buffer before the base does so; the copy constructors
+	/// leave the four fields null when given no source, as Dispose allows too.
 	/// </summary>
 	public override void VCL_DestroyIntStorge()
 	{
-		__m_VCL_Channel1.VCL_DestroyIntStorge();
-		__m_VCL_Channel2.VCL_DestroyIntStorge();
-		__m_VCL_Channel3.VCL_DestroyIntStorge();
-		__m_VCL_Channel4.VCL_DestroyIntStorge();
+		__m_VCL_Channel1?.VCL_DestroyIntStorge();
+		__m_VCL_Channel2?.VCL_DestroyIntStorge();
+		__m_VCL_Channel3?.VCL_DestroyIntStorge();
+		__m_VCL_Channel4?.VCL_DestroyIntStorge();
 		base.VCL_DestroyIntStorge();
 	}
 	/// <summary>
@@ -165,7 +165,7 @@ public class MergeChannels : Vcl.VclProperty
 	}
 	/// <summary>
 	/// Copy constructor: when other is null the channel fields are left null, which
-	/// VCL_DestroyIntStorge does not guard against, while Dispose does.
+	/// VCL_DestroyIntStorge and Dispose both allow.
 	/// </summary>
 	public MergeChannels( Vcl.IVclContainer container, int handle, MergeChannels other ): base( container, handle, other )
 	{

@@ -369,10 +369,12 @@ public VideoMixerChannelItem( Vcl.IVclContainer container, string property_name,
 {
   if( container.Get_Has_Storage() )
     this.__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-  // A null source leaves the offset unset, so later code that reaches the offset must allow for
-  // null.
+  // A null source gets an offset with its defaults.
   if( other == null )
+    {
+    __m_VCL_Offset = new Ixvotix.SignalLab.Offset( this, "Offset" );
     return;
+    }
 
   __m_VCL_Offset = new Ixvotix.SignalLab.Offset( this, "Offset", other.Offset );
   // When the source still holds stored values only its assigned slots are copied; otherwise every
@@ -411,7 +413,10 @@ public VideoMixerChannelItem( Vcl.IVclContainer container, int handle, VideoMixe
   if( container.Get_Has_Storage() )
     this.__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
   if( other == null )
+    {
+    __m_VCL_Offset = new Ixvotix.SignalLab.Offset( this, "Offset" );
     return;
+    }
 
   __m_VCL_Offset = new Ixvotix.SignalLab.Offset( this, "Offset", other.Offset );
   if( other.__VCL_TMP_Storage__ != null )

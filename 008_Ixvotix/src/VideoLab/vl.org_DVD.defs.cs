@@ -485,10 +485,11 @@ public DVDParentalLevelSettings( Vcl.IVclContainer container, int handle, DVDPar
 	try
 	{
 		__m_VCL_OnChangeDispatch = new Ixvotix.VideoLab.Native.VLDVDPlayer._DVDIntegerChangeNotify_( this ); 
-		// With no source object, both children stay null; later calls that reach into them, such
-		// as VCL_DestroyIntStorge, need them set.
+		// With no source object, both children are created with their defaults.
 		if( other == null )
 		{
+			__m_VCL_Level = new DVDParentalLevel( this, "Level" );
+			__m_VCL_Country = new DVDParentalLevelCountry( this, "Country" );
 			Constructed = true;
 			return;
 		}
@@ -529,10 +530,11 @@ public DVDParentalLevelSettings( Vcl.IVclContainer container, string property_na
 	try
 	{
 		__m_VCL_OnChangeDispatch = new Ixvotix.VideoLab.Native.VLDVDPlayer._DVDIntegerChangeNotify_( this ); 
-		// With no source object, both children stay null; later calls that reach into them, such
-		// as VCL_DestroyIntStorge, need them set.
+		// With no source object, both children are created with their defaults.
 		if( other == null )
 		{
+			__m_VCL_Level = new DVDParentalLevel( this, "Level" );
+			__m_VCL_Country = new DVDParentalLevelCountry( this, "Country" );
 			Constructed = true;
 			return;
 		}

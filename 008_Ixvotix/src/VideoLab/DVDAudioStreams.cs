@@ -36,9 +36,10 @@ public class DVDAudioStreams : DVDBasicList
 		if (__VCL_TMP_Storage__ == null)
 		{
 			__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
-			// The storage object is built first and assigned only after the handle is queried, so
-			// a throw from the query leaves the field unset.
-			Get_Own_Handle();
+			// The storage object is built first and assigned only after the native value is read,
+			// so a throw from the read leaves the field unset.
+			if (Get_Own_Handle() != 0)
+				storage.SelectedIndex.Set(Native.TVLDVDAudioStreams.GetSelectedIndex(Get_Own_Handle()));
 			__VCL_TMP_Storage__ = storage;
 		}
 		base.VCL_PopulateStorage(InvalidateHandle);

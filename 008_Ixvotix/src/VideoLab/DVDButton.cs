@@ -269,8 +269,8 @@ public class DVDButton : DVDBasicListItem
 	}
 
 	/// <summary>
-	/// Switches into storage mode; the new storage holds no assigned value, so Selected reads back
-	/// as the storage's default.
+	/// Switches into storage mode; with a handle, the storage takes the native Selected value, so
+	/// VCL_PopulateFromStorage can restore it.
 	/// </summary>
 	public override void VCL_PopulateStorage(bool InvalidateHandle)
 	{
@@ -278,6 +278,8 @@ public class DVDButton : DVDBasicListItem
 		{
     		var _tmp_val = new __T_VCL_TMP_STORAGE__();
 			int _voi_ = Get_Own_Handle();
+			if( _voi_ != 0 )
+				_tmp_val.Selected.Set( Selected );
 
 			__VCL_TMP_Storage__ = _tmp_val;
 		}

@@ -274,9 +274,9 @@ public class DVDButtons : DVDBasicList
 			var ATemp = new __T_VCL_TMP_STORAGE__();
 			if( Get_Own_Handle() != 0 )
 			{
-				// With a live native object, only EnableMouse is captured here; SelectedIndex is
-				// never read back, so it stays unassigned and is not restored later.
+				// With a live native object, its values are captured here to be restored later.
 				ATemp.EnableMouse.Set( EnableMouse );
+				ATemp.SelectedIndex.Set( SelectedIndex );
 			}
 
 			__VCL_TMP_Storage__ = ATemp;

@@ -43,8 +43,8 @@ public class FreeFrameParameter : VclProperty
 	}
 
 	/// <summary>
-	/// Storage is dropped without writing anything to the handle, so values set before the handle
-	/// existed are not applied here.
+	/// Values set before the handle existed are written to it, in the order the views are declared,
+	/// then the storage is dropped.
 	/// </summary>
 	public	override void	VCL_PopulateFromStorage()
 	{
@@ -52,6 +52,14 @@ public class FreeFrameParameter : VclProperty
 		{
 			FreeFrameParameter.__T_VCL_TMP_STORAGE__	Temp = __VCL_TMP_Storage__;
 			__VCL_TMP_Storage__ = null;
+			if( Temp.AsBoolean.IsAssigned() )
+				AsBoolean = Temp.AsBoolean.Get();
+			if( Temp.AsInteger.IsAssigned() )
+				AsInteger = Temp.AsInteger.Get();
+			if( Temp.AsSingle.IsAssigned() )
+				AsSingle = Temp.AsSingle.Get();
+			if( Temp.AsString.IsAssigned() )
+				AsString = Temp.AsString.Get();
 
 			Temp = null;
 		}

@@ -75,7 +75,7 @@ public class ColorMerge : Ixvotix.VideoLab.MultiInput
 		{ 
 			// Buffered values come first, so reads between VCL_PopulateStorage and
 			// VCL_PopulateFromStorage return the cached colour and not the native one.
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.BackgroundColor.IsAssigned() )
 				return __VCL_TMP_Storage__.BackgroundColor.Get();
 
 			if( Get_Own_Handle() != 0 )

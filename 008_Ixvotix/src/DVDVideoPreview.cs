@@ -79,7 +79,7 @@ public override void VCL_PopulateFromStorage()
 		{
 			// The lookup order is pending storage, then the native property, then true, which
 			// matches DefaultValue.
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() )
 				return( __VCL_TMP_Storage__.Enabled.Get() );
 			else if( Get_Own_Handle() != 0 )
 				return( Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Enabled" ) != 0 );

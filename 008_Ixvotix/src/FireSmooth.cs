@@ -93,7 +93,7 @@ public class FireSmooth : Vcl.VclProperty
         	System.Boolean x;
         	// Lookup order is storage, then native object, then the default true, which matches
         	// the DefaultValue attribute.
-        	if( __VCL_TMP_Storage__ != null )
+        	if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() )
         		x = __VCL_TMP_Storage__.Enabled.Get();
 
 			else if( Get_Own_Handle() != 0 )

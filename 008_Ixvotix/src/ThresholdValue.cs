@@ -102,7 +102,7 @@ namespace VideoLab
 			{
 				// Storage wins over the handle even when both exist. Until storage is flushed,
 				// reads return the held value.
-				if(__VCL_TMP_Storage__ != null)
+				if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Threshold.IsAssigned())
 					return __VCL_TMP_Storage__.Threshold.Get();
 				else if(Get_Own_Handle() != 0)
 				{
@@ -138,7 +138,7 @@ namespace VideoLab
 		{
 			get
 			{
-				if(__VCL_TMP_Storage__ != null)
+				if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Value.IsAssigned())
 					return __VCL_TMP_Storage__.Value.Get();
 				else if(Get_Own_Handle() != 0)
 				{
@@ -172,7 +172,7 @@ namespace VideoLab
 		{
 			get
 			{
-				if(__VCL_TMP_Storage__ != null)
+				if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned())
 					return __VCL_TMP_Storage__.Enabled.Get();
 				else if(Get_Own_Handle() != 0)
 				{

@@ -75,7 +75,7 @@ namespace VideoLab
 		{
 			get
 			{
-				if(__VCL_TMP_Storage__ != null)
+				if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Threshold.IsAssigned())
 					return __VCL_TMP_Storage__.Threshold.Get();
 				else if(Get_Own_Handle() != 0)
 				{

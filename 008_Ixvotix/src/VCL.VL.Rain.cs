@@ -98,7 +98,7 @@ public class Rain : Vcl.VclProperty
 			bool T;
 			// Reads go in the same order everywhere: pending storage first, then the native
 			// object, then the declared default.
-			if ( __VCL_TMP_Storage__ != null ) 
+			if ( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() ) 
 				return __VCL_TMP_Storage__.Enabled.Get();
 			if ( Get_Own_Handle() != 0 ) 
 			{
@@ -135,7 +135,7 @@ public class Rain : Vcl.VclProperty
 		get
 		{
 			System.UInt32 T;
-			if ( __VCL_TMP_Storage__ != null ) 
+			if ( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.MinRadius.IsAssigned() ) 
 				return __VCL_TMP_Storage__.MinRadius.Get();
 			if ( Get_Own_Handle() != 0 ) 
 			{
@@ -168,7 +168,7 @@ public class Rain : Vcl.VclProperty
 		get
 		{
 			System.UInt32 T;
-			if ( __VCL_TMP_Storage__ != null ) 
+			if ( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.MaxRadius.IsAssigned() ) 
 				return __VCL_TMP_Storage__.MaxRadius.Get();
 			if ( Get_Own_Handle() != 0 ) 
 			{
@@ -264,7 +264,7 @@ public class Rain : Vcl.VclProperty
 		get
 		{
 			System.UInt32 T;
-			if ( __VCL_TMP_Storage__ != null ) 
+			if ( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Probability.IsAssigned() ) 
 				return __VCL_TMP_Storage__.Probability.Get();
 			if ( Get_Own_Handle() != 0 ) 
 			{
@@ -296,7 +296,7 @@ public class Rain : Vcl.VclProperty
 		get
 		{
 			System.UInt32 T;
-			if ( __VCL_TMP_Storage__ != null ) 
+			if ( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.NumDrops.IsAssigned() ) 
 				return __VCL_TMP_Storage__.NumDrops.Get();
 			if ( Get_Own_Handle() != 0 ) 
 			{

@@ -146,7 +146,7 @@ public class CaptureRegion : RectRegion
 				ushort x;
 
 
-	                if( __VCL_TMP_Storage__ != null )
+	                if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Width.IsAssigned() )
 	                {
 				        x =  (ushort)__VCL_TMP_Storage__.Width.Get();
 	                    return x;
@@ -198,7 +198,7 @@ public class CaptureRegion : RectRegion
 				ushort x;
 
 
-	                if( __VCL_TMP_Storage__ != null )
+	                if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Height.IsAssigned() )
 	                {
 				        x =  (ushort)__VCL_TMP_Storage__.Height.Get();
 	                    return x;

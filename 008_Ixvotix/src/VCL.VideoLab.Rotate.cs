@@ -187,7 +187,7 @@ public class Rotate : GeometricTransfromFilter
 				bool x;
 
 
-	                if( __VCL_TMP_Storage__ != null )
+	                if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.SmoothEdge.IsAssigned() )
 	                {
 				        x =  __VCL_TMP_Storage__.SmoothEdge.Get();
 	                    return x;

@@ -80,7 +80,7 @@ public partial class CombineFrameSize : Vcl.VclProperty
 	{
 		get
 		{
-			if (__VCL_TMP_Storage__ != null)
+			if (__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Width.IsAssigned())
 				return __VCL_TMP_Storage__.Width.Get();
 
 			if (Get_Own_Handle() != 0)
@@ -113,7 +113,7 @@ public partial class CombineFrameSize : Vcl.VclProperty
 	{
 		get
 		{
-			if (__VCL_TMP_Storage__ != null)
+			if (__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Height.IsAssigned())
 				return __VCL_TMP_Storage__.Height.Get();
 
 			if (Get_Own_Handle() != 0)
@@ -142,7 +142,7 @@ public partial class CombineFrameSize : Vcl.VclProperty
 	{
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.SizeMode.IsAssigned() )
 				return __VCL_TMP_Storage__.SizeMode.Get();
 
 			if( Get_Own_Handle() != 0 )

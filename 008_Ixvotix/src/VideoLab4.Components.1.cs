@@ -121,7 +121,7 @@ public class FrameQueue : CommonFilter
 	{
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Max.IsAssigned() )
 				return __VCL_TMP_Storage__.Max.Get();
 			else if( Get_Own_Handle() != 0 ) // Handle is Created
 			{

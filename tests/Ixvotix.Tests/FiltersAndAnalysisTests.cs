@@ -180,6 +180,9 @@ namespace Ixvotix.Tests
 				BeginInit( Root.merge1 );
 				Root.merge1.Channels.Channel2.CX = 5;
 				Assert.Equal( 5, Root.merge1.Channels.Channel2.CX );
+				// A setting left unset among stored ones reads as its declared default.
+				Root.merge1.ColorMode = ColorMode.RGB;
+				Assert.Equal( Color.Black, Root.merge1.BackgroundColor );
 				EndInit( Root.merge1 );
 
 				// The channel is the sub-object of the merge object's Channels.

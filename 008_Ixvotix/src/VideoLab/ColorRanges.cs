@@ -106,7 +106,7 @@ namespace Ixvotix.VideoLab
 				{
 					// Storage wins over the native object; while storage exists, reads come from
 					// it even if a handle is present.
-					if( __VCL_TMP_Storage__ != null )
+					if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Color.IsAssigned() )
 						return __VCL_TMP_Storage__.Color.Get();
 
 					if( Get_Own_Handle() != 0 )
@@ -149,7 +149,7 @@ namespace Ixvotix.VideoLab
 			{
 				get
 				{
-					if( __VCL_TMP_Storage__ != null )
+					if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.ToleranceRed.IsAssigned() )
 						return __VCL_TMP_Storage__.ToleranceRed.Get();
 
 					if( Get_Own_Handle() != 0 )
@@ -186,7 +186,7 @@ namespace Ixvotix.VideoLab
 			{
 				get
 				{
-					if( __VCL_TMP_Storage__ != null )
+					if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.ToleranceGreen.IsAssigned() )
 						return __VCL_TMP_Storage__.ToleranceGreen.Get();
 
 					if( Get_Own_Handle() != 0 )
@@ -222,7 +222,7 @@ namespace Ixvotix.VideoLab
 			{
 				get
 				{
-					if( __VCL_TMP_Storage__ != null )
+					if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.ToleranceBlue.IsAssigned() )
 						return __VCL_TMP_Storage__.ToleranceBlue.Get();
 
 					if( Get_Own_Handle() != 0 )

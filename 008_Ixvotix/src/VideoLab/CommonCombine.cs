@@ -139,7 +139,7 @@ namespace Ixvotix.VideoLab
 			// Reads from storage first, then from the handle; with neither it returns true,
 			// matching the DefaultValue.
 			[return: MarshalAs(UnmanagedType.U1)]
-			get { if( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.StartIfNotAllRunning.Get(); else if( Get_Own_Handle() != 0 ) { bool Result = Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "StartIfNotAllRunning") != 0; return Result; } else return true; }
+			get { if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.StartIfNotAllRunning.IsAssigned() ) return __VCL_TMP_Storage__.StartIfNotAllRunning.Get(); else if( Get_Own_Handle() != 0 ) { bool Result = Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "StartIfNotAllRunning") != 0; return Result; } else return true; }
 			// With no handle, storage is created on demand so the value survives until the handle
 			// exists; once storage exists it takes the value even if a handle is present.
 			[param: MarshalAs(UnmanagedType.U1)]
@@ -153,7 +153,7 @@ namespace Ixvotix.VideoLab
 		{
 			// Same order as StartIfNotAllRunning; with neither storage nor handle it returns
 			// Black, matching the DefaultValue.
-			get { if( __VCL_TMP_Storage__ != null ) return __VCL_TMP_Storage__.BackgroundColor.Get(); else if( Get_Own_Handle() != 0 ) { System.Drawing.Color Result = Access.GetFromAlphaColorVCL( Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "BackgroundColor")); return Result; } else return System.Drawing.Color.Black; }
+			get { if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.BackgroundColor.IsAssigned() ) return __VCL_TMP_Storage__.BackgroundColor.Get(); else if( Get_Own_Handle() != 0 ) { System.Drawing.Color Result = Access.GetFromAlphaColorVCL( Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "BackgroundColor")); return Result; } else return System.Drawing.Color.Black; }
 			// Packs the colour as ARGB into one 32-bit value: A in bits 24-31, R in 16-23, G in
 			// 8-15, B in 0-7. For example A=255, R=1, G=2, B=3 gives 0xFF010203.
 			set { if( Get_Own_Handle() == 0 ) if( __VCL_TMP_Storage__ == null ) __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__(); if( __VCL_TMP_Storage__ != null ) __VCL_TMP_Storage__.BackgroundColor.Set(value); else { uint LocalColor = (uint)value.B + (((uint)value.G) << 8) + (((uint)value.R) << 16) + (((uint)value.A) << 24 ); Access.VCL_SetCardinalProperty( Get_VCL_Handle(), "BackgroundColor", LocalColor ); }; }

@@ -178,7 +178,7 @@ namespace Ixvotix.VideoLab {
                 int ret;
                 // Same order as Width, with a default of 180 that must match DefaultValue.
                 // Together with Width this gives 240 by 180 frames.
-                if( __VCL_TMP_Storage__ != null ) {
+                if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Height.IsAssigned() ) {
                     ret = __VCL_TMP_Storage__.Height.Get();
                 } else if( Get_Own_Handle() != 0 ) {
                     ret = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Height" );

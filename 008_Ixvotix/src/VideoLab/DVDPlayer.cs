@@ -705,7 +705,7 @@ public class DVDPlayer :
     {
         get
         {
-            if( __VCL_TMP_Storage__ != null )
+            if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Path.IsAssigned() )
                 return( __VCL_TMP_Storage__.Path.Get());
 
             if( Get_Own_Handle() != 0 )
@@ -805,7 +805,7 @@ public class DVDPlayer :
     {
         get
         {
-            if( __VCL_TMP_Storage__ != null )
+            if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.CanIgnoreOutputs.IsAssigned() )
                 return( __VCL_TMP_Storage__.CanIgnoreOutputs.Get());
 
             if( Get_Own_Handle() != 0 )

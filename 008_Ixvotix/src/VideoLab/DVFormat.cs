@@ -156,7 +156,7 @@ public class DVFormat : Vcl.VclProperty
 {
 	[ return: MarshalAs(UnmanagedType.U1) ]  get
 	{
-		if( __VCL_TMP_Storage__ != null )
+		if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.UseCurrent.IsAssigned() )
 			return __VCL_TMP_Storage__.UseCurrent.Get();
 		if( Get_Own_Handle() != 0 )
 			return ( Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "UseCurrent" ) != 0 );

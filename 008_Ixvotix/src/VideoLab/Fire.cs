@@ -198,7 +198,7 @@ public class Fire : CommonROIGenFilter
 		// unchanged.
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Flammability.IsAssigned() )
 				return __VCL_TMP_Storage__.Flammability.Get();
 
 			if( Get_Own_Handle() != 0 )
@@ -230,7 +230,7 @@ public class Fire : CommonROIGenFilter
 	{
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.IncreaseStep.IsAssigned() )
 				return __VCL_TMP_Storage__.IncreaseStep.Get();
 
 			if( Get_Own_Handle() != 0 )
@@ -262,7 +262,7 @@ public class Fire : CommonROIGenFilter
 	{
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Smoothness.IsAssigned() )
 				return __VCL_TMP_Storage__.Smoothness.Get();
 
 			if( Get_Own_Handle() != 0 )
@@ -294,7 +294,7 @@ public class Fire : CommonROIGenFilter
 	{
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Decay.IsAssigned() )
 				return __VCL_TMP_Storage__.Decay.Get();
 
 			if( Get_Own_Handle() != 0 )
@@ -326,7 +326,7 @@ public class Fire : CommonROIGenFilter
 	{
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.IgnitionPeriod.IsAssigned() )
 				return __VCL_TMP_Storage__.IgnitionPeriod.Get();
 
 			if( Get_Own_Handle() != 0 )
@@ -358,7 +358,7 @@ public class Fire : CommonROIGenFilter
 	{
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.ReignitionPeriod.IsAssigned() )
 				return __VCL_TMP_Storage__.ReignitionPeriod.Get();
 
 			if( Get_Own_Handle() != 0 )
@@ -390,7 +390,7 @@ public class Fire : CommonROIGenFilter
 	{
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Distribution.IsAssigned() )
 				return __VCL_TMP_Storage__.Distribution.Get();
 
 			if( Get_Own_Handle() != 0 )
@@ -422,7 +422,7 @@ public class Fire : CommonROIGenFilter
 	{
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.MinFire.IsAssigned() )
 				return __VCL_TMP_Storage__.MinFire.Get();
 
 			if( Get_Own_Handle() != 0 )
@@ -454,7 +454,7 @@ public class Fire : CommonROIGenFilter
 	{
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.LeftOffset.IsAssigned() )
 				return __VCL_TMP_Storage__.LeftOffset.Get();
 
 			if( Get_Own_Handle() != 0 )
@@ -486,7 +486,7 @@ public class Fire : CommonROIGenFilter
 	{
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.RightOffset.IsAssigned() )
 				return __VCL_TMP_Storage__.RightOffset.Get();
 
 			if( Get_Own_Handle() != 0 )
@@ -518,7 +518,7 @@ public class Fire : CommonROIGenFilter
 	{
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Iterations.IsAssigned() )
 				return __VCL_TMP_Storage__.Iterations.Get();
 
 			if( Get_Own_Handle() != 0 )
@@ -582,7 +582,7 @@ public class Fire : CommonROIGenFilter
 	{
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.CornerSmooth.IsAssigned() )
 				return __VCL_TMP_Storage__.CornerSmooth.Get();
 
 			if( Get_Own_Handle() != 0 )
@@ -646,7 +646,7 @@ public class Fire : CommonROIGenFilter
 	{
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.HeatLimit.IsAssigned() )
 				return __VCL_TMP_Storage__.HeatLimit.Get();
 
 			if( Get_Own_Handle() != 0 )

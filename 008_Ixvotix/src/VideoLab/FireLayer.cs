@@ -151,7 +151,7 @@ public class FireLayer : DrawFilterLayer
 	{
 		get
 		{
-			if (__VCL_TMP_Storage__ != null)
+			if (__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.FireColor.IsAssigned())
 				return __VCL_TMP_Storage__.FireColor.Get();
 
 			if (this.Get_Own_Handle() != 0)
@@ -191,7 +191,7 @@ public class FireLayer : DrawFilterLayer
 		{
 			// Pending storage is read first, so a value set before the handle existed is returned
 			// instead of the native one.
-			if (__VCL_TMP_Storage__ != null)
+			if (__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Flammability.IsAssigned())
 				return __VCL_TMP_Storage__.Flammability.Get();
 			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetFlammability(this.Get_Own_Handle());
@@ -226,7 +226,7 @@ public class FireLayer : DrawFilterLayer
 	{
 		get
 		{
-			if (__VCL_TMP_Storage__ != null)
+			if (__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.IncreaseStep.IsAssigned())
 				return __VCL_TMP_Storage__.IncreaseStep.Get();
 			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetIncreaseStep(this.Get_Own_Handle());
@@ -258,7 +258,7 @@ public class FireLayer : DrawFilterLayer
 	{
 		get
 		{
-			if (__VCL_TMP_Storage__ != null)
+			if (__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Smoothness.IsAssigned())
 				return __VCL_TMP_Storage__.Smoothness.Get();
 			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetSmoothness(this.Get_Own_Handle());
@@ -290,7 +290,7 @@ public class FireLayer : DrawFilterLayer
 	{
 		get
 		{
-			if (__VCL_TMP_Storage__ != null)
+			if (__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Decay.IsAssigned())
 				return __VCL_TMP_Storage__.Decay.Get();
 			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetDecay(this.Get_Own_Handle());
@@ -322,7 +322,7 @@ public class FireLayer : DrawFilterLayer
 	{
 		get
 		{
-			if (__VCL_TMP_Storage__ != null)
+			if (__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.IgnitionPeriod.IsAssigned())
 				return __VCL_TMP_Storage__.IgnitionPeriod.Get();
 			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetIgnitionPeriod(this.Get_Own_Handle());
@@ -354,7 +354,7 @@ public class FireLayer : DrawFilterLayer
 	{
 		get
 		{
-			if (__VCL_TMP_Storage__ != null)
+			if (__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.ReignitionPeriod.IsAssigned())
 				return __VCL_TMP_Storage__.ReignitionPeriod.Get();
 			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetReignitionPeriod(this.Get_Own_Handle());
@@ -387,7 +387,7 @@ public class FireLayer : DrawFilterLayer
 	{
 		get
 		{
-			if (__VCL_TMP_Storage__ != null)
+			if (__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Distribution.IsAssigned())
 				return __VCL_TMP_Storage__.Distribution.Get();
 			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetDistribution(this.Get_Own_Handle());
@@ -419,7 +419,7 @@ public class FireLayer : DrawFilterLayer
 	{
 		get
 		{
-			if (__VCL_TMP_Storage__ != null)
+			if (__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.MinFire.IsAssigned())
 				return __VCL_TMP_Storage__.MinFire.Get();
 			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetMinFire(this.Get_Own_Handle());
@@ -516,7 +516,7 @@ public class FireLayer : DrawFilterLayer
 	{
 		get
 		{
-			if (__VCL_TMP_Storage__ != null)
+			if (__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Iterations.IsAssigned())
 				return __VCL_TMP_Storage__.Iterations.Get();
 			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetIterations(this.Get_Own_Handle());
@@ -580,7 +580,7 @@ public class FireLayer : DrawFilterLayer
 	{
 		get
 		{
-			if (__VCL_TMP_Storage__ != null)
+			if (__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.CornerSmooth.IsAssigned())
 				return __VCL_TMP_Storage__.CornerSmooth.Get();
 			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetCornerSmooth(this.Get_Own_Handle());
@@ -647,7 +647,7 @@ public class FireLayer : DrawFilterLayer
 	{
 		get
 		{
-			if (__VCL_TMP_Storage__ != null)
+			if (__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.HeatLimit.IsAssigned())
 				return __VCL_TMP_Storage__.HeatLimit.Get();
 			if(this.Get_Own_Handle() != 0)
 				return TVLFireLayer.GetHeatLimit(this.Get_Own_Handle());

@@ -201,7 +201,7 @@ namespace Ixvotix.VideoLab
 			// string, which matches DefaultValue.
 			get
 			{
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.FilterFileName.IsAssigned() )
 				{
 					return __VCL_TMP_Storage__.FilterFileName.Get();
 				}

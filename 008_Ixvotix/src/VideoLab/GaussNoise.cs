@@ -140,7 +140,7 @@ if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 		{
 			get
 			{
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.StDev.IsAssigned() )
 					return __VCL_TMP_Storage__.StDev.Get();
 				else
 				if( Get_Own_Handle() != 0 )
@@ -170,7 +170,7 @@ if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 		{
 			get
 			{
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Seed.IsAssigned() )
 					return __VCL_TMP_Storage__.Seed.Get();
 				else
 				if( Get_Own_Handle() != 0 )

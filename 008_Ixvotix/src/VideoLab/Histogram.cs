@@ -150,7 +150,7 @@ if( ( Get_Own_Handle() != 0 ) && ( __VCL_TMP_Storage__ != null ) )
 		{
 			get
 			{
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.UpperLevel.IsAssigned() )
 					return __VCL_TMP_Storage__.UpperLevel.Get();
 				else
 				if( Get_Own_Handle() != 0 )

@@ -81,9 +81,9 @@ namespace Ixvotix.VideoLab
 		{
 			get
 			{
-				// Storage wins over the native value; an unassigned slot yields whatever
-				// VclTmpStorage.Get returns, not the default of 6.
-				if( __VCL_TMP_Storage__ != null )
+				// An assigned storage slot wins over the native value; an unassigned one yields
+				// the native value or the default of 6.
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Level.IsAssigned() )
 					return __VCL_TMP_Storage__.Level.Get();
 			
 				if( Get_Own_Handle() != 0 )

@@ -378,7 +378,7 @@ public class DVDButtons : DVDBasicList
 		{
 			// Storage wins over the native object, so a held value is reported until it is
 			// applied.
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.EnableMouse.IsAssigned() )
 				return __VCL_TMP_Storage__.EnableMouse.Get();
 
 			if( Get_Own_Handle() != 0 )

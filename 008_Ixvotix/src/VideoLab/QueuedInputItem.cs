@@ -143,7 +143,7 @@ namespace Ixvotix.VideoLab
         {
             get
             {
-                if( __VCL_TMP_Storage__ != null )
+                if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.ThresholdMax.IsAssigned() )
                     return __VCL_TMP_Storage__.ThresholdMax.Get();
 
                 if( Get_Own_Handle() != 0 )
@@ -174,7 +174,7 @@ namespace Ixvotix.VideoLab
         {
             get
             {
-                if( __VCL_TMP_Storage__ != null )
+                if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.ThresholdMin.IsAssigned() )
                     return __VCL_TMP_Storage__.ThresholdMin.Get();
 
                 if( Get_Own_Handle() != 0 )

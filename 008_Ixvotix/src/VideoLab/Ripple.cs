@@ -107,7 +107,7 @@ public partial class Ripple : Ixvotix.VideoLab.CommonROIGenFilter
 	{
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.InterpolationType.IsAssigned() )
 				return __VCL_TMP_Storage__.InterpolationType.Get();
 			if( Get_Own_Handle() != 0 )
 				return ( Ixvotix.VideoLab.InterpolationType )Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "InterpolationType" );

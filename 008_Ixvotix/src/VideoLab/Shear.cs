@@ -89,9 +89,8 @@ namespace Ixvotix.VideoLab
 			get
 			{
 				bool VCL_Temp_Result;
-				// A buffer, once present, is read even when it holds no assigned value for this
-				// property.
-				if( this.__VCL_TMP_Storage__ != null ) {
+				// A buffer is read only when it holds an assigned value for this property.
+				if( this.__VCL_TMP_Storage__ != null && this.__VCL_TMP_Storage__.SmoothEdge.IsAssigned() ) {
 					VCL_Temp_Result = this.__VCL_TMP_Storage__.SmoothEdge.Get();
 				} else if( Get_Own_Handle() != 0 ) {
 					int VCL_Temp_Result_1 = Vcl.Native.Access.VCL_GetIntegerProperty( this.Get_VCL_Handle(),"SmoothEdge" );

@@ -146,7 +146,7 @@ namespace Ixvotix.VideoLab
       {
         // Storage takes priority over the handle. The native side keeps this as an integer, and
         // any nonzero value reads as true.
-        if( __VCL_TMP_Storage__ != null ) 
+        if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() ) 
           return __VCL_TMP_Storage__.Enabled.Get();
         if( Get_Own_Handle() != 0 )
           return Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Enabled" ) != 0 ? true : false;

@@ -127,7 +127,7 @@ public class UniformNoise : BasicNoise
 	{
 	get
 	{
-		if( __VCL_TMP_Storage__ != null )
+		if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.High.IsAssigned() )
 			return __VCL_TMP_Storage__.High.Get();
 		if( Get_Own_Handle() != 0 )
 		{
@@ -162,7 +162,7 @@ public class UniformNoise : BasicNoise
 	{
 	get
 	{
-		if( __VCL_TMP_Storage__ != null )
+		if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Seed.IsAssigned() )
 			return __VCL_TMP_Storage__.Seed.Get();
 		if( Get_Own_Handle() != 0 )
 		{

@@ -136,9 +136,9 @@ namespace Ixvotix.VideoLab
             get
             {
 				// A buffered value wins over the native property. 240 is returned only with
-				// neither storage nor handle, and it must match DefaultValue(240) so the designer
-				// treats the unset value as the default.
-				if( __VCL_TMP_Storage__ != null )
+				// neither a buffered value nor a handle, and it must match DefaultValue(240) so the
+				// designer treats the unset value as the default.
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Width.IsAssigned() )
 					return __VCL_TMP_Storage__.Width.Get();
 				if( Get_Own_Handle() != 0 )
 					return Vcl.Native.Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "Width" );
@@ -168,7 +168,7 @@ namespace Ixvotix.VideoLab
             get
             {
 				// Same precedence as Width. 180 must match DefaultValue(180).
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Height.IsAssigned() )
 					return __VCL_TMP_Storage__.Height.Get();
 				if( Get_Own_Handle() != 0 )
 					return Vcl.Native.Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "Height" );
@@ -195,7 +195,7 @@ namespace Ixvotix.VideoLab
             get
             {
 				// Same precedence as Width. 30 must match DefaultValue(30).
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.FramePerSec.IsAssigned() )
 					return __VCL_TMP_Storage__.FramePerSec.Get();
 				if( Get_Own_Handle() != 0 )
 					return Vcl.Native.Access.VCL_GetCardinalProperty( Get_VCL_Handle(), "FramePerSec" );

@@ -115,7 +115,7 @@ public class Combine : CommonCombine
 	{
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.CombineOperation.IsAssigned() )
 				return __VCL_TMP_Storage__.CombineOperation.Get();
 
 			if( Get_Own_Handle() != 0 )
@@ -555,7 +555,7 @@ public class RemapRadius : Vcl.VclProperty
 		get
 		{
 			int retValue;
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.CustomRadius.IsAssigned() )
 				retValue = __VCL_TMP_Storage__.CustomRadius.Get();
 			else if( Get_Own_Handle() != 0 )
 				retValue = Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "CustomRadius");

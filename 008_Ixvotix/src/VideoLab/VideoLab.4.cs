@@ -168,7 +168,7 @@ public class TransparentColor : CommonCombine
 	[return: MarshalAs(UnmanagedType.U1)]
 	get
 	{
-		if( __VCL_TMP_Storage__ != null )
+		if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() )
 			return __VCL_TMP_Storage__.Enabled.Get();
 		if( Get_Own_Handle() != 0 )
 		{

@@ -76,7 +76,7 @@ namespace Ixvotix.VideoLab
 		{
 			get
 			{
-				if(__VCL_TMP_Storage__ != null)
+				if(__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.FrameChangeOperation.IsAssigned())
 					return __VCL_TMP_Storage__.FrameChangeOperation.Get();
 
 				if(this.Get_Own_Handle() != 0)

@@ -91,7 +91,7 @@ public class GaussianKernel : MaskSize
 			UInt16 Result;
 			// Read order is storage, then native property, then the declared default, so the
 			// getter returns a pending value before the handle sees it.
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Width.IsAssigned() )
 			{
 				Result = __VCL_TMP_Storage__.Width.Get();
 			}
@@ -138,7 +138,7 @@ public class GaussianKernel : MaskSize
 		get
 		{
 			UInt16 Result;
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Height.IsAssigned() )
 			{
 				Result = __VCL_TMP_Storage__.Height.Get();
 			}
@@ -767,7 +767,7 @@ public class BasicNoise : CommonROIGenFilter
 		get
 		{
 			System.Drawing.Color Result;
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.BackgroundColor.IsAssigned() )
 			{
 				Result = __VCL_TMP_Storage__.BackgroundColor.Get();
 			}

@@ -142,7 +142,7 @@ namespace Ixvotix.VideoLab
         	{
         		// Storage takes priority over the handle, because during repopulation it holds the
         		// newer values.
-        		if( __VCL_TMP_Storage__ != null )
+        		if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() )
         			return __VCL_TMP_Storage__.Enabled.Get();
         			
         		if( Get_Own_Handle() != 0 )
@@ -180,7 +180,7 @@ namespace Ixvotix.VideoLab
         {
         	get
         	{
-        		if( __VCL_TMP_Storage__ != null )
+        		if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Width.IsAssigned() )
         			return __VCL_TMP_Storage__.Width.Get();
         			
         		if( Get_Own_Handle() != 0 )
@@ -213,7 +213,7 @@ namespace Ixvotix.VideoLab
         {
         	get
         	{
-        		if( __VCL_TMP_Storage__ != null )
+        		if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Height.IsAssigned() )
         			return __VCL_TMP_Storage__.Height.Get();
         			
         		if( Get_Own_Handle() != 0 )
@@ -246,7 +246,7 @@ namespace Ixvotix.VideoLab
         {
         	get
         	{
-        		if( __VCL_TMP_Storage__ != null )
+        		if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.VideoFormat.IsAssigned() )
         			return __VCL_TMP_Storage__.VideoFormat.Get();
         			
         		if( Get_Own_Handle() != 0 )

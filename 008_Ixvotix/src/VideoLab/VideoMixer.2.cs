@@ -165,7 +165,7 @@ public CombineOperation CombineOperation
 {
   get
   {
-    if( __VCL_TMP_Storage__ != null )
+    if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.CombineOperation.IsAssigned() )
       return __VCL_TMP_Storage__.CombineOperation.Get();
 
     if( Get_Own_Handle() != 0 )
@@ -198,7 +198,7 @@ public bool Enabled
 {
   get
   {
-    if( __VCL_TMP_Storage__ != null )
+    if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Enabled.IsAssigned() )
       return __VCL_TMP_Storage__.Enabled.Get();
 
     if( Get_Own_Handle() != 0 )

@@ -107,7 +107,7 @@ public class VideoMixer : MultiInput
         get
         {
 			StorageType __VCL_TMP_Temp;
-			if( __VCL_TMP_Storage__ != null && (( __VCL_TMP_Temp = __VCL_TMP_Storage__ as StorageType ) != null) )
+			if( __VCL_TMP_Storage__ != null && (( __VCL_TMP_Temp = __VCL_TMP_Storage__ as StorageType ) != null) && __VCL_TMP_Temp.StartIfNotAllRunning.IsAssigned() )
 				return __VCL_TMP_Temp.StartIfNotAllRunning.Get();
 
 			// Falls back to true when there is no storage and no handle, matching the DefaultValue

@@ -164,7 +164,7 @@ public class Warp :
 		{
 			// Storage takes priority over the native value, so a value set before the handle
 			// existed is the one reported.
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.SmoothEdge.IsAssigned() )
 				return __VCL_TMP_Storage__.SmoothEdge.Get();
 
 			if( Get_Own_Handle() != 0 )

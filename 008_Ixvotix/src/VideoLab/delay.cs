@@ -34,7 +34,7 @@ namespace Ixvotix.VideoLab
 				int value;
 				// Storage takes priority over the handle: while storage exists, it holds the
 				// current value even if a handle is already open.
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.FrameDelay.IsAssigned() )
 				{
 					value = __VCL_TMP_Storage__.FrameDelay.Get();
 				}

@@ -33,7 +33,7 @@ namespace Ixvotix.VideoLab
 				string value;
 				// Storage takes priority over the handle, so a name set before the handle exists
 				// is read back unchanged.
-				if( __VCL_TMP_Storage__ != null )
+				if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.DMOName.IsAssigned() )
 				{
 					value = __VCL_TMP_Storage__.DMOName.Get();
 				}

@@ -101,7 +101,7 @@ public short Country
 	{
 		// Storage takes precedence over the native handle, so a value set while storage exists is
 		// what callers read until it is copied across.
-		if( __VCL_TMP_Storage__ != null )
+		if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Country.IsAssigned() )
 			return __VCL_TMP_Storage__.Country.Get();
 		
 		if( Get_Own_Handle() != 0 )

@@ -40,8 +40,8 @@ public class DVDText : DVDBasicItem
     DVDTextLanguages __m_VCL_Languages;
 	public override void VCL_DestroyIntStorge()
 	{
-		// Languages is dereferenced without a null check here, unlike in disposal.
-		__m_VCL_Languages.VCL_DestroyIntStorge();
+		// Languages may be null here, as in disposal.
+		__m_VCL_Languages?.VCL_DestroyIntStorge();
 		base.VCL_DestroyIntStorge();
 	}
 	
@@ -274,9 +274,9 @@ public class DVDButtons : DVDBasicList
 			var ATemp = new __T_VCL_TMP_STORAGE__();
 			if( Get_Own_Handle() != 0 )
 			{
-				// With a live native object, only EnableMouse is captured here; SelectedIndex is
-				// never read back, so it stays unassigned and is not restored later.
+				// With a live native object, its values are captured here to be restored later.
 				ATemp.EnableMouse.Set( EnableMouse );
+				ATemp.SelectedIndex.Set( SelectedIndex );
 			}
 
 			__VCL_TMP_Storage__ = ATemp;
@@ -299,6 +299,8 @@ public class DVDButtons : DVDBasicList
 				// the native object's own state.
 				if( ATemp.EnableMouse.IsAssigned() )
 					EnableMouse = ATemp.EnableMouse.Get();
+				if( ATemp.SelectedIndex.IsAssigned() )
+					SelectedIndex = ATemp.SelectedIndex.Get();
 				(ATemp as IDisposable)?.Dispose();
 			}
 
@@ -376,7 +378,7 @@ public class DVDButtons : DVDBasicList
 		{
 			// Storage wins over the native object, so a held value is reported until it is
 			// applied.
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.EnableMouse.IsAssigned() )
 				return __VCL_TMP_Storage__.EnableMouse.Get();
 
 			if( Get_Own_Handle() != 0 )

@@ -115,7 +115,7 @@ public class Combine : CommonCombine
 	{
 		get
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.CombineOperation.IsAssigned() )
 				return __VCL_TMP_Storage__.CombineOperation.Get();
 
 			if( Get_Own_Handle() != 0 )
@@ -240,8 +240,8 @@ public class Combine : CommonCombine
 	public System.Drawing.Bitmap ProcessBitmap(System.Drawing.Bitmap ABitmap1, System.Drawing.Bitmap ABitmap2)
 	{
 		System.Drawing.Bitmap retValue;
-		// The bitmaps are handed to the native object through this component's own handle.
-		retValue = Ixvotix.VideoLab.Native.TVLCombine.ProcessBitmap(Get_Own_Handle(), ABitmap1, ABitmap2);
+		// The bitmaps are handed to the native object through this component's native handle.
+		retValue = Ixvotix.VideoLab.Native.TVLCombine.ProcessBitmap(Get_VCL_Handle(), ABitmap1, ABitmap2);
 		return retValue;
 	}
 	public override void _VCL_RegisterPins()
@@ -555,7 +555,7 @@ public class RemapRadius : Vcl.VclProperty
 		get
 		{
 			int retValue;
-			if( __VCL_TMP_Storage__ != null )
+			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.CustomRadius.IsAssigned() )
 				retValue = __VCL_TMP_Storage__.CustomRadius.Get();
 			else if( Get_Own_Handle() != 0 )
 				retValue = Vcl.Native.Access.VCL_GetIntegerProperty(Get_VCL_Handle(), "CustomRadius");

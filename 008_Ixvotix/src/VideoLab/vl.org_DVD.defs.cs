@@ -101,7 +101,7 @@ public short Country
 	{
 		// Storage takes precedence over the native handle, so a value set while storage exists is
 		// what callers read until it is copied across.
-		if( __VCL_TMP_Storage__ != null )
+		if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Country.IsAssigned() )
 			return __VCL_TMP_Storage__.Country.Get();
 		
 		if( Get_Own_Handle() != 0 )
@@ -485,10 +485,11 @@ public DVDParentalLevelSettings( Vcl.IVclContainer container, int handle, DVDPar
 	try
 	{
 		__m_VCL_OnChangeDispatch = new Ixvotix.VideoLab.Native.VLDVDPlayer._DVDIntegerChangeNotify_( this ); 
-		// With no source object, both children stay null; later calls that reach into them, such
-		// as VCL_DestroyIntStorge, need them set.
+		// With no source object, both children are created with their defaults.
 		if( other == null )
 		{
+			__m_VCL_Level = new DVDParentalLevel( this, "Level" );
+			__m_VCL_Country = new DVDParentalLevelCountry( this, "Country" );
 			Constructed = true;
 			return;
 		}
@@ -529,10 +530,11 @@ public DVDParentalLevelSettings( Vcl.IVclContainer container, string property_na
 	try
 	{
 		__m_VCL_OnChangeDispatch = new Ixvotix.VideoLab.Native.VLDVDPlayer._DVDIntegerChangeNotify_( this ); 
-		// With no source object, both children stay null; later calls that reach into them, such
-		// as VCL_DestroyIntStorge, need them set.
+		// With no source object, both children are created with their defaults.
 		if( other == null )
 		{
+			__m_VCL_Level = new DVDParentalLevel( this, "Level" );
+			__m_VCL_Country = new DVDParentalLevelCountry( this, "Country" );
 			Constructed = true;
 			return;
 		}

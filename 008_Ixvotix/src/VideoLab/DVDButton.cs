@@ -277,8 +277,8 @@ public class DVDButton : DVDBasicListItem
 		if( __VCL_TMP_Storage__ == null )
 		{
     		var _tmp_val = new __T_VCL_TMP_STORAGE__();
-			int _voi_ = Get_Own_Handle();
-			if( _voi_ != 0 )
+			int handle = Get_Own_Handle();
+			if( handle != 0 )
 				_tmp_val.Selected.Set( Selected );
 
 			__VCL_TMP_Storage__ = _tmp_val;

@@ -143,8 +143,8 @@ namespace Ixvotix.VideoLab {
                 int ret;
                 // Lookup order is local store, then native handle, then 240. The 240 must match
                 // DefaultValue, or the designer serializes the wrong defaults.
-                if( __VCL_TMP_Storage__ != null ) {
-                    ret = __VCL_TMP_Storage__.Width.IsAssigned() ? __VCL_TMP_Storage__.Width.Get() : 240;
+                if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Width.IsAssigned() ) {
+                    ret = __VCL_TMP_Storage__.Width.Get();
                 } else if( Get_Own_Handle() != 0 ) {
                     ret = Vcl.Native.Access.VCL_GetIntegerProperty( Get_VCL_Handle(), "Width" );
                 } else

@@ -27,6 +27,9 @@ namespace Ixvotix.Tests
 			( (ISupportInitialize)Root.player1 ).BeginInit();
 			Root.player1.Path = "D:\\VIDEO_TS";
 			Root.player1.Audio.ParentalLevel.Level = 3;
+			DVDKaraokeModeSettings Karaoke = new DVDKaraokeModeSettings();
+			Karaoke.Mode = new DVDKaraokeMode( 2 );
+			Root.player1.Audio.KaraokeMode = Karaoke;
 			if( aDomainChange != null )
 				Root.player1.DomainChange += aDomainChange;
 
@@ -48,6 +51,7 @@ namespace Ixvotix.Tests
 				int Audio = Access.VCL_GetObjectProperty( Player, "Audio" );
 				Assert.Equal( Audio, Root.player1.Audio.Get_Own_Handle() );
 				Assert.Equal( 3u, Access.VCL_GetCardinalProperty( Access.VCL_GetObjectProperty( Audio, "ParentalLevel" ), "Level" ) );
+				Assert.Equal( 2, Access.VCL_GetIntegerProperty( Access.VCL_GetObjectProperty( Audio, "KaraokeMode" ), "Mode" ) );
 				Assert.Equal( Access.VCL_GetObjectProperty( Audio, "AudioStreams" ), Root.player1.Audio.AudioStreams.Get_Own_Handle() );
 				Assert.Equal( Access.VCL_GetObjectProperty( Player, "Titles" ), Root.player1.Titles.Get_Own_Handle() );
 				Assert.Equal( Access.VCL_GetObjectProperty( Player, "Volume" ), Root.player1.Volume.Get_Own_Handle() );

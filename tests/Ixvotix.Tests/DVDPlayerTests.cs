@@ -79,6 +79,27 @@ namespace Ixvotix.Tests
 		}
 
 		[Fact]
+		public void AParentalLevelGivenNoSourceStillHasItsLevelAndCountry()
+		{
+			Form Root = new Form();
+			Root.player1 = new DVDPlayer( Root );
+			( (ISupportInitialize)Root.player1 ).BeginInit();
+			Root.player1.ParentalLevel = null;
+			( (ISupportInitialize)Root.player1 ).EndInit();
+			try
+			{
+				Root.player1.ParentalLevel.Level.Level = 4;
+				int Settings = Access.VCL_GetObjectProperty( Root.player1.Get_Own_Handle(), "ParentalLevel" );
+				Assert.Equal( 4u, Access.VCL_GetCardinalProperty( Access.VCL_GetObjectProperty( Settings, "Level" ), "Level" ) );
+				Assert.Equal( Access.VCL_GetObjectProperty( Settings, "Country" ), Root.player1.ParentalLevel.Country.Get_Own_Handle() );
+			}
+			finally
+			{
+				Root.player1.Dispose();
+			}
+		}
+
+		[Fact]
 		public void APropertyObjectsCallbackIsRegisteredOnlyWhileAHandlerIsAttached()
 		{
 			Form Root = Open( null );
